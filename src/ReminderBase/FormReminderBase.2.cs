@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using System.Drawing;
+
+namespace ReminderBase
+{
+    public partial class FormReminderBase : Form
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected virtual void FinishCaseInit()
+        {
+        }
+
+        /// <summary>
+        /// A null sender marks a call made from code rather than a click. Only a real click locks
+        /// and unlocks the two controls.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HandleRefreshClick(object e, EventArgs m)
+        {
+            if (!ValidateAccounts())
+            {
+                return;
+            }
+
+            // BuildReminderText calls Application.DoEvents, so clicks can be handled mid-refresh.
+            // Locking these controls keeps them from acting until the refresh finishes.
+            if (e != null)
+            {
+                this.btnBrowseConfig.Enabled = false;
+                this.chkAutoStart.Enabled = false;
+            }
+
+            this.BuildReminderText();
+
+            if (e != null)
+            {
+                this.btnBrowseConfig.Enabled = true;
+                this.chkAutoStart.Enabled = true;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ApplyRowValues(DataGridViewRow e, Dictionary<string, string> values)
+        {
+            // Only keys that match a grid column name are copied. Other quote fields are dropped.
+            foreach (var r in values)
+            {
+                if (e.DataGridView.Columns[r.Key] != null)
+                {
+                    e.Cells[r.Key].Value = r.Value;
+                }
+            }
+            {
+                // Change text may end in "%". For example, "-1.25%" becomes -1.25 and the row
+                // turns green.
+                var changeText = e.Cells["zhangdiefu"].Value.ToString();
+                if (changeText.Contains("%"))
+                {
+                    changeText = changeText.Substring(0, changeText.Length - 1);
+                }
+                decimal zhangdiefu = decimal.Parse(changeText);
+                Color c;
+                // Rises show red and falls show green. Zero shows black.
+                if (zhangdiefu > 0.0M)
+                {
+                    c = Color.Red;
+                }
+                else if (zhangdiefu < 0.0M)
+                {
+                    c = Color.Green;
+                }
+                else
+                {
+                    c = Color.Black;
+                }
+                // The colour covers every cell from the first column through the zhangdiefu
+                // column, inclusive.
+                for (int i = 0; i <= e.Cells["zhangdiefu"].ColumnIndex; i++)
+                {
+                    e.Cells[i].Style.ForeColor = c;
+                }
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void BuildReminderText()
+        {
+            string code = null;
+            Dictionary<string, string> result = null;
+            ReadMarketFromWeb(Market);
+            // The first pass fills every row that has quote data, whether selected or not.
+            foreach (DataGridViewRow row in DataGrid.Rows)
+            {
+                code = (string)GetRowCombineCode(Market, row);
+                result = Market.GetResult(code);
+                if (result == null)
+                    continue;
+                if (result.Count == 0)
+                    continue;
+                ApplyRowValues(row, result);
+            }
+            Application.DoEvents();
+
+            var reminderText = "";
+            // The second pass checks only rows that are selected and, when an "enabled" column
+            // exists, enabled.
+            foreach (DataGridViewRow row in DataGrid.Rows)
+            {
+                if (!HasCellValue(row.Cells["selected"]))
+                    continue;
+                if (row.DataGridView.Columns.Contains("enabled") && !bool.Parse(row.Cells["enabled"].Value.ToString()))
+                    continue;
+                code = (string)GetRowCombineCode(Market, row);
+                result = Market.GetResult(code);
+                if (result != null && result.Count != 0)
+                {
+                    ProcessRow(row);
+                }
+                else
+                {
+                    // Rows without data are listed with a 1-based number. The third row with code
+                    // X adds "第3条 X ".
+                    reminderText += ("第" + (row.Index + 1) + "条 " + code + " ");
+                }
+            }
+            Application.DoEvents();
+
+            LogMessage(reminderText);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LogMessage(string message)
+        {
+            // The pop-up appears only when some row lacked data and chkRule4 is ticked.
+            if (message.Length > 0)
+            {
+                if (chkRule4.Checked)
+                {
+                    MessageBox.Show("行情提醒！" + message);
+                }
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected bool ValidCurPrice(DataGridViewRow row)
+        {
+            decimal balance = 0.0M;
+            // If parsing fails, balance stays 0, so a blank or non-numeric price counts as
+            // invalid.
+            try
+            {
+                balance = decimal.Parse(row.Cells["curPrice"].Value.ToString());
+            }
+            catch { }
+            if (balance == 0.0M)
+            {
+                return false;
+            }
+            if (row.Cells["curPrice"].Value == null)
+            {
+                return false;
+            }
+            var priceText = row.Cells["curPrice"].Value.ToString();
+            try
+            {
+                if (decimal.Parse(priceText) > 0.0M)
+                {
+                    return true;
+                }
+                return false;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool ValidBuyPrice(DataGridViewRow row)
+        {
+            // The buy price is checked only when the current price is a nonzero number.
+            decimal balance = 0.0M;
+            try
+            {
+                balance = decimal.Parse(row.Cells["curPrice"].Value.ToString());
+            }
+            catch
+            {
+            }
+            if (balance == 0.0M)
+            {
+                return false;
+            }
+            try
+            {
+                if (row.Cells["fromPrice"].Value == null)
+                {
+                    return false;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            string buyPrice = row.Cells["fromPrice"].Value.ToString();
+            // A trailing "%" is allowed here, so "5%" is read as 5.
+            if (buyPrice.Contains("%"))
+            {
+                buyPrice = buyPrice.Substring(0, buyPrice.Length - 1);
+            }
+            try
+            {
+                if (decimal.Parse(buyPrice) > 0.0M)
+                {
+                    return true;
+                }
+                return false;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void SetColor4Buy1ThreholdStatus(DataGridViewRow row, Buy1ThreholdStatus st)
+        {
+            // The status is kept in Tag next to the colour it sets.
+            row.Cells["buy_order_cnt"].Tag = st;
+            if (st == Buy1ThreholdStatus.NORMAL)
+            {
+                row.Cells["buy_order_cnt"].Style.ForeColor = Color.Black;
+            }
+            else
+            {
+                // Every status other than NORMAL shows green.
+                row.Cells["buy_order_cnt"].Style.ForeColor = Color.Green;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SetRowStatus(DataGridViewRow e, StatusKind m)
+        {
+            e.Cells["fromPrice"].Tag = m;
+            if (m == StatusKind.NO)
+            {
+                e.Cells["fromPrice"].Style.ForeColor = Color.Black;
+            }
+            else
+            {
+                e.Cells["fromPrice"].Style.ForeColor = Color.Red;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SetThresholdStyle(DataGridViewRow e, AlertLevel m)
+        {
+            // The level is stored on the curPrice cell, but the colours go on the high and low
+            // cells.
+            e.Cells["curPrice"].Tag = m;
+            // Reaching a threshold exactly counts the same as crossing it.
+            if (m == AlertLevel.OVER_HIGH || m == AlertLevel.EQUAL_HIGH)
+            {
+                e.Cells["high"].Style.ForeColor = Color.Red;
+                e.Cells["low"].Style.ForeColor = Color.Black;
+                return;
+            }
+            else if (m == AlertLevel.EQUAL_LOW || m == AlertLevel.BELOW_LOW)
+            {
+                e.Cells["high"].Style.ForeColor = Color.Black;
+                e.Cells["low"].Style.ForeColor = Color.Green;
+                return;
+            }
+            e.Cells["high"].Style.ForeColor = Color.Black;
+            e.Cells["low"].Style.ForeColor = Color.Black;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void SetCellTag(DataGridViewCell cell, PriceStatus st)
+        {
+            cell.Tag = st;
+            if (st == PriceStatus.HIGH)
+            {
+                cell.Style.ForeColor = Color.Red;
+            }
+            else if (st == PriceStatus.EQUAL_RANGE)
+            {
+                cell.Style.ForeColor = Color.Black;
+            }
+            else
+            {
+                // Every status other than HIGH and EQUAL_RANGE shows green.
+                cell.Style.ForeColor = Color.Green;
+            }
+        }
+    }
+}
