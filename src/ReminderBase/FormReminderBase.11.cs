@@ -62,5 +62,20 @@ namespace ReminderBase
             EQUAL_RANGE,
             BELOW_RANGE
         }
+        protected enum StatusKind
+        {
+            INIT, RAISED
+        }
+        /// <summary>
+        /// The zone a row's price is in against its upper and lower limits.
+        /// </summary>
+        protected enum AlertLevel
+        {
+            AboveUpperRange,
+            NearUpper,
+            Normal,
+            NearLower,
+            BelowLowerRange
+        }
     }
 }

@@ -148,18 +148,18 @@ namespace ReminderBase
             // invalid.
             try
             {
-                balance = decimal.Parse(row.Cells["curPrice"].Value.ToString());
+                balance = decimal.Parse(row.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Value.ToString());
             }
             catch { }
             if (balance == 0.0M)
             {
                 return false;
             }
-            if (row.Cells["curPrice"].Value == null)
+            if (row.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Value == null)
             {
                 return false;
             }
-            var priceText = row.Cells["curPrice"].Value.ToString();
+            var priceText = row.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Value.ToString();
             try
             {
                 if (decimal.Parse(priceText) > 0.0M)
@@ -180,7 +180,7 @@ namespace ReminderBase
             decimal balance = 0.0M;
             try
             {
-                balance = decimal.Parse(row.Cells["curPrice"].Value.ToString());
+                balance = decimal.Parse(row.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Value.ToString());
             }
             catch
             {
@@ -191,7 +191,7 @@ namespace ReminderBase
             }
             try
             {
-                if (row.Cells["fromPrice"].Value == null)
+                if (row.Cells[StringTable.StringLookup.GetString(684)].Value == null)
                 {
                     return false;
                 }
@@ -200,7 +200,7 @@ namespace ReminderBase
             {
                 return false;
             }
-            string buyPrice = row.Cells["fromPrice"].Value.ToString();
+            string buyPrice = row.Cells[StringTable.StringLookup.GetString(684)].Value.ToString();
             // A trailing "%" is allowed here, so "5%" is read as 5.
             if (buyPrice.Contains("%"))
             {
@@ -223,44 +223,44 @@ namespace ReminderBase
         protected void SetColor4Buy1ThreholdStatus(DataGridViewRow row, Buy1ThreholdStatus st)
         {
             // The status is kept in Tag next to the colour it sets.
-            row.Cells["buy_order_cnt"].Tag = st;
-            if (st == Buy1ThreholdStatus.NORMAL)
+            row.Cells[StringTable.StringLookup.GetString(2964)].Tag = st;
+            if (st == Buy1ThreholdStatus.INIT)
             {
-                row.Cells["buy_order_cnt"].Style.ForeColor = Color.Black;
+                row.Cells[StringTable.StringLookup.GetString(2964)].Style.ForeColor = Color.Black;
             }
             else
             {
-                // Every status other than NORMAL shows green.
-                row.Cells["buy_order_cnt"].Style.ForeColor = Color.Green;
+                // Every status other than INIT shows green.
+                row.Cells[StringTable.StringLookup.GetString(2964)].Style.ForeColor = Color.Green;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetRowStatus(DataGridViewRow e, StatusKind m)
         {
-            e.Cells["fromPrice"].Tag = m;
-            if (m == StatusKind.NO)
+            e.Cells[StringTable.StringLookup.GetString(684)].Tag = m;
+            if (m == StatusKind.INIT)
             {
-                e.Cells["fromPrice"].Style.ForeColor = Color.Black;
+                e.Cells[StringTable.StringLookup.GetString(684)].Style.ForeColor = Color.Black;
             }
             else
             {
-                e.Cells["fromPrice"].Style.ForeColor = Color.Red;
+                e.Cells[StringTable.StringLookup.GetString(684)].Style.ForeColor = Color.Red;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetThresholdStyle(DataGridViewRow e, AlertLevel m)
         {
-            // The level is stored on the curPrice cell, but the colours go on the high and low
+            // The level is stored on the price cell, but the colours go on the high and low
             // cells.
-            e.Cells["curPrice"].Tag = m;
+            e.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Tag = m;
             // Reaching a threshold exactly counts the same as crossing it.
-            if (m == AlertLevel.OVER_HIGH || m == AlertLevel.EQUAL_HIGH)
+            if (m == AlertLevel.AboveUpperRange || m == AlertLevel.NearUpper)
             {
                 e.Cells["high"].Style.ForeColor = Color.Red;
                 e.Cells["low"].Style.ForeColor = Color.Black;
                 return;
             }
-            else if (m == AlertLevel.EQUAL_LOW || m == AlertLevel.BELOW_LOW)
+            else if (m == AlertLevel.NearLower || m == AlertLevel.BelowLowerRange)
             {
                 e.Cells["high"].Style.ForeColor = Color.Black;
                 e.Cells["low"].Style.ForeColor = Color.Green;
@@ -273,7 +273,7 @@ namespace ReminderBase
         protected void SetCellTag(DataGridViewCell cell, PriceStatus st)
         {
             cell.Tag = st;
-            if (st == PriceStatus.HIGH)
+            if (st == PriceStatus.ABOVE_RANGE)
             {
                 cell.Style.ForeColor = Color.Red;
             }
@@ -283,7 +283,7 @@ namespace ReminderBase
             }
             else
             {
-                // Every status other than HIGH and EQUAL_RANGE shows green.
+                // Every status other than ABOVE_RANGE and EQUAL_RANGE shows green.
                 cell.Style.ForeColor = Color.Green;
             }
         }

@@ -27,22 +27,22 @@ namespace ReminderBase
                 {
                     str3 = reader.ReadLine();
                 }
-                string[] strArray = str3.Split(new char[] { ',' });
+                string[] strArray = str3.Split(new char[] { '⊙' });
                 this.formWidth = int.Parse(strArray[0]);
                 this.formHeight = int.Parse(strArray[1]);
                 base.Size = new Size(this.formWidth, this.formHeight);
                 str3 = reader.ReadLine();
-                strArray = str3.Split(new char[] { ',' });
+                strArray = str3.Split(new char[] { '⊙' });
                 this.chkAlarmOption.Checked = bool.Parse(strArray[0]);
                 this.chkEnableEmail.Checked = bool.Parse(strArray[1]);
                 this.numericUpDownRangeRatio.Value = decimal.Parse(strArray[2]);
                 this.chkEnableSound.Checked = bool.Parse(strArray[3]);
                 str3 = reader.ReadLine();
-                strArray = str3.Split(new char[] { ',' });
+                strArray = str3.Split(new char[] { '⊙' });
                 this.closeOnExit = bool.Parse(strArray[1]);
                 this.isRunning = bool.Parse(strArray[0]);
                 str3 = reader.ReadLine();
-                strArray = str3.Split(new char[] { ',' });
+                strArray = str3.Split(new char[] { '⊙' });
                 this.chkRule5.Checked = bool.Parse(strArray[0]);
                 this.delayUpDown.Value = decimal.Parse(strArray[1]);
                 this.minuteUpDown.Value = decimal.Parse(strArray[2]);
@@ -51,7 +51,7 @@ namespace ReminderBase
                 str3 = reader.ReadLine();
                 while (str3.IndexOf(StringTable.StringLookup.GetString(13502)) != 0)
                 {
-                    strArray = str3.Split(new char[] { ',' });
+                    strArray = str3.Split(new char[] { '⊙' });
                     ClockInfo item = new ClockInfo
                     {
                         enabled = bool.Parse(strArray[0]),
@@ -73,7 +73,7 @@ namespace ReminderBase
                     ComboBox box4 = this.cbCarriers[i];
                     TextBox box5 = this.tbPasswds[i];
                     str3 = reader.ReadLine();
-                    strArray = str3.Split(new char[] { ',' });
+                    strArray = str3.Split(new char[] { '⊙' });
                     box.Checked = bool.Parse(strArray[0]);
                     box4.Text = strArray[1];
                     box2.Text = strArray[2];
@@ -86,7 +86,7 @@ namespace ReminderBase
                 this.ShowAgreement = bool.Parse(str3);
                 while ((str3 = reader.ReadLine()) != null)
                 {
-                    strArray = str3.Split(new char[] { ',' });
+                    strArray = str3.Split(new char[] { '⊙' });
                     this.DataGrid.Rows.Insert(this.DataGrid.Rows.Count - 1, 1);
                     this.FillRowValues(this.DataGrid.Rows[this.DataGrid.Rows.Count - 2], strArray);
                 }

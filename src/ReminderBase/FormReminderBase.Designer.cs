@@ -224,7 +224,7 @@ namespace ReminderBase
             this.tbCell1.Name = "tbCell1";
             this.tbCell1.Size = new System.Drawing.Size(86, 20);
             this.tbCell1.TabIndex = 15;
-            this.tbCell1.Validated += new System.EventHandler(this.OnSettingChanged);
+            this.tbCell1.Validated += new System.EventHandler(this.RefreshAccountStatus);
             // 
             // cbCarrier2
             // 
@@ -306,7 +306,7 @@ namespace ReminderBase
             this.tbPassword3.Name = "tbPassword3";
             this.tbPassword3.Size = new System.Drawing.Size(133, 20);
             this.tbPassword3.TabIndex = 15;
-            this.tbPassword3.TextChanged += new System.EventHandler(this.OnSettingChanged);
+            this.tbPassword3.TextChanged += new System.EventHandler(this.RefreshAccountStatus);
             // 
             // lblWarning
             // 
@@ -416,7 +416,7 @@ namespace ReminderBase
             this.tbCell2.Name = "tbCell2";
             this.tbCell2.Size = new System.Drawing.Size(86, 20);
             this.tbCell2.TabIndex = 15;
-            this.tbCell2.Validated += new System.EventHandler(this.OnSettingChanged);
+            this.tbCell2.Validated += new System.EventHandler(this.RefreshAccountStatus);
             // 
             // tbPassword4
             // 
@@ -434,7 +434,7 @@ namespace ReminderBase
             this.tbExtra.Name = "tbExtra";
             this.tbExtra.Size = new System.Drawing.Size(133, 20);
             this.tbExtra.TabIndex = 15;
-            this.tbExtra.TextChanged += new System.EventHandler(this.OnSettingChanged);
+            this.tbExtra.TextChanged += new System.EventHandler(this.RefreshAccountStatus);
             // 
             // lblExtra
             // 

@@ -76,7 +76,7 @@ namespace ReminderBase
         private ComboBox cbCarrier2;
         private CheckBox chkRule1;
         private TextBox tbCell1;
-        private Label lblCell2;
+        private Label lblHeader;
         private TextBox tbPassword2;
         private Label lblPasswordLabel;
         private TextBox tbPassword3;
@@ -142,7 +142,7 @@ namespace ReminderBase
             messageForm = new FormMsg();
             closeOnExit = true;
             clocks = new List<ClockInfo>();
-            PrepareForm(this);
+            RunBootstrap();
 
             InitializeComponent();
 

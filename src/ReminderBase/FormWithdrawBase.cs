@@ -25,6 +25,11 @@ namespace ReminderBase
         private Label labelRangeRatio;
         private Panel panelRangeRatio;
         private Panel panelWithdrawRatio;
+
+        public FormWithdrawBase()
+        {
+            InitializeComponent();
+        }
         /// <summary>
         /// One line with four comma fields, in the order LoadMoreFromFile reads them back.
         /// </summary>

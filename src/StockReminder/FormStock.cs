@@ -7,6 +7,11 @@ namespace StockReminder
 {
     public class FormStock : ReminderBase.FormReminderBase
     {
+        public FormStock()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 设置界面
         /// </summary>
@@ -40,7 +45,7 @@ namespace StockReminder
         {
             if (ShowAgreement)
             {
-                ReminderBase.FormAgreementReminder agreement = new ReminderBase.FormAgreementReminder();
+                ReminderBase.FormAgreementWithdraw agreement = new ReminderBase.FormAgreementWithdraw();
                 agreement.SetSrc("agreement.html");
                 agreement.ShowDialog();
                 // Declining the agreement ends the whole process, not just this form.

@@ -1,0 +1,42 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ReminderBase
+{
+    /// <summary>
+    /// Lists the reminders sent, each with its time. Closed by the user it only hides, so it can
+    /// show again.
+    /// </summary>
+    public class FormMsg : Form
+    {
+        private ListBox listMsgs;
+
+        public FormMsg()
+        {
+            listMsgs = new ListBox();
+            listMsgs.Dock = DockStyle.Fill;
+            listMsgs.HorizontalScrollbar = true;
+            Controls.Add(listMsgs);
+            ClientSize = new Size(600, 300);
+            StartPosition = FormStartPosition.CenterScreen;
+            FormClosing += FormMsg_FormClosing;
+        }
+
+        public void AddMsg(string title, string msg)
+        {
+            Text = title;
+            listMsgs.Items.Add(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  " + msg);
+            listMsgs.TopIndex = listMsgs.Items.Count - 1;
+        }
+
+        private void FormMsg_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
+    }
+}
