@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using ReminderBase;
+using Xunit;
+
+namespace StockReminder.Tests
+{
+    public class ReminderTests
+    {
+        static ListBox MessageList(FormStock form)
+        {
+            return Ui.Field<ListBox>(Ui.Field<FormMsg>(form, "messageForm"), "listMsgs");
+        }
+
+        /// <summary>
+        /// Reminders are listed in the message window; no sound, whose file is not here.
+        /// </summary>
+        static FormStock StartListing()
+        {
+            FormStock form = Ui.StartStock();
+            Ui.Find<CheckBox>(form, "chkAlarmOption").Checked = true;
+            Ui.Find<CheckBox>(form, "chkEnableEmail").Checked = false;
+            return form;
+        }
+
+        [Fact]
+        public void DailyAlarmSendsOneReminderInItsMinute()
+        {
+            Ui.Run(() =>
+            {
+                FormStock form = StartListing();
+                if (DateTime.Now.Second > 55)
+                    Thread.Sleep(6000);
+                Ui.Find<NumericUpDown>(form, "delayUpDown").Value = DateTime.Now.Hour;
+                Ui.Find<NumericUpDown>(form, "minuteUpDown").Value = DateTime.Now.Minute;
+                Ui.Find<TextBox>(form, "messageTextBox").Text = "open";
+                Ui.Find<CheckBox>(form, "chkRule5").Checked = true;
+                Ui.Call(form, "CheckTimeTick", null, EventArgs.Empty);
+                Ui.Call(form, "CheckTimeTick", null, EventArgs.Empty);
+                ListBox list = MessageList(form);
+                Assert.Equal(1, list.Items.Count);
+                Assert.Contains("open", (string)list.Items[0]);
+                Assert.True(Ui.Field<FormMsg>(form, "messageForm").Visible);
+            });
+        }
+
+        [Fact]
+        public void UnregisteredCodeIsRefusedAndLaterRemindersCarryTheDefaultMessage()
+        {
+            Ui.Run(() =>
+            {
+                FormStock form = StartListing();
+                Ui.Find<TextBox>(form, "tbCell1").Text = "user";
+                Ui.Find<TextBox>(form, "tbPassword3").Text = "20991231wrongcode";
+                Assert.Equal(StringTable.StringLookup.GetString(13810), Ui.Find<Label>(form, "lblLimit").Text);
+
+                for (int i = 1; i <= 3; i++)
+                    Ui.Call(form, "SendReminder", "reminder " + i);
+                // The first reminder past the limit opens the shop page, which no program opens here.
+                var error = Assert.ThrowsAny<Exception>(() => Ui.Call(form, "SendReminder", "reminder 4"));
+                Assert.IsType<System.ComponentModel.Win32Exception>(error.InnerException);
+                Ui.Call(form, "SendReminder", "reminder 5");
+
+                ListBox list = MessageList(form);
+                Assert.Equal(4, list.Items.Count);
+                Assert.EndsWith("reminder 3", (string)list.Items[2]);
+                Assert.EndsWith(StringTable.StringLookup.GetString(13662), (string)list.Items[3]);
+            });
+        }
+
+        static Control Cell(TableLayoutPanel table, int row, int column)
+        {
+            return table.Controls[row * table.ColumnCount + column];
+        }
+
+        [Fact]
+        public void TimedRemindersDialogSavesFilledRowsAndRefusesIncompleteOnes()
+        {
+            Ui.Run(() =>
+            {
+                var clocks = new List<ClockInfo>();
+                var dialog = new FormMoreTimerReminder(clocks);
+                dialog.Show();
+                TableLayoutPanel table = Ui.Find<TableLayoutPanel>(dialog, StringTable.StringLookup.GetString(13342));
+                ((CheckBox)Cell(table, 1, 0)).Checked = true;
+                ((ComboBox)Cell(table, 1, 1)).Text = "位置";
+                ((ComboBox)Cell(table, 1, 2)).SelectedIndex = 14;
+                ((NumericUpDown)Cell(table, 1, 3)).Value = 9;
+                Cell(table, 1, 5).Text = "pay rent";
+                Ui.Find<Button>(dialog, StringTable.StringLookup.GetString(13310)).PerformClick();
+                Assert.Equal(12, clocks.Count);
+                Assert.True(clocks[0].enabled);
+                Assert.Equal("位置", clocks[0].perwhat);
+                Assert.Equal("15" + StringTable.StringLookup.GetString(13304), clocks[0].freq);
+                Assert.Equal(9, clocks[0].hour);
+                Assert.Equal(15, clocks[0].minute);
+                Assert.Equal("pay rent", clocks[0].remark);
+                Assert.False(clocks[1].enabled);
+
+                foreach (int missing in new[] { 1, 2, 5 })
+                {
+                    var again = new FormMoreTimerReminder(clocks);
+                    again.Show();
+                    table = Ui.Find<TableLayoutPanel>(again, StringTable.StringLookup.GetString(13342));
+                    ((CheckBox)Cell(table, 2, 0)).Checked = true;
+                    ((ComboBox)Cell(table, 2, 1)).Text = "月报";
+                    ((ComboBox)Cell(table, 2, 2)).SelectedIndex = 0;
+                    Cell(table, 2, 5).Text = "weekly";
+                    if (missing == 1)
+                        ((ComboBox)Cell(table, 2, 1)).SelectedIndex = -1;
+                    else if (missing == 2)
+                        ((ComboBox)Cell(table, 2, 2)).SelectedIndex = -1;
+                    else
+                        Cell(table, 2, 5).Text = "";
+                    int refusals = 0;
+                    using (Ui.CloseMessageBoxes(() => refusals++))
+                    {
+                        Ui.Find<Button>(again, StringTable.StringLookup.GetString(13310)).PerformClick();
+                    }
+                    Assert.Equal(1, refusals);
+                    Assert.True(again.Visible);
+                    Assert.Equal("pay rent", clocks[0].remark);
+                    Assert.False(clocks[1].enabled);
+                }
+            });
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Configuration;
+using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
+using Brarafen;
+using WxServer;
+using Xunit;
+
+namespace StockReminder.Tests
+{
+    public class WxLoginTests
+    {
+        static readonly int Port = new Uri(ConfigurationManager.AppSettings["WxServer"]).Port;
+
+        /// <summary>
+        /// What the phone does, from another thread, as soon as the stand-in has issued a code.
+        /// </summary>
+        static Task Phone(params string[] steps)
+        {
+            return Task.Run(() =>
+            {
+                using (WebClient phone = new WebClient())
+                {
+                    foreach (string step in steps)
+                    {
+                        while (phone.DownloadString("http://127.0.0.1:" + Port + "/phone/" + step) != "ok")
+                            Thread.Sleep(100);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void SignInSendToSelfAndSessionEndReported()
+        {
+            WxStandIn server = new WxStandIn(Port, TimeSpan.FromMinutes(1));
+            server.Start();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    WxApi wx = new WxApi();
+                    FormWxLogin dialog = new FormWxLogin(wx);
+                    Task phone = Phone("scan", "confirm");
+                    int failures = 0;
+                    using (Ui.CloseMessageBoxes(() => failures++))
+                    {
+                        dialog.Show();
+                        Ui.Pump(() => dialog.IsDisposed || !dialog.Visible);
+                    }
+                    Assert.Equal(0, failures);
+                    Assert.True(phone.IsCompleted);
+                    Assert.True(wx.Logined);
+                    Assert.Equal(WxStandIn.NickName, wx.GetNickname());
+
+                    Assert.True(wx.SendMsg2Self("hello me"));
+                    Assert.Equal(new[] { "hello me" }, server.Messages);
+
+                    bool? ended = null;
+                    string reason = null;
+                    wx.DogWatchingCb += (succ, why) => { ended = succ; reason = why; };
+                    wx.DogWatchingAsyn();
+                    Phone("logout?reason=bye");
+                    Ui.Pump(() => ended != null);
+                    Assert.True(ended);
+                    Assert.Equal("bye", reason);
+                    Assert.False(wx.Logined);
+                    Assert.False(wx.SendMsg2Self("too late"));
+                });
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void CodeExpiringBeforeTheScanEndsTheSignIn()
+        {
+            WxStandIn server = new WxStandIn(Port, TimeSpan.FromSeconds(2));
+            server.Start();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    WxApi wx = new WxApi();
+                    string failure = null;
+                    wx.Wait4ScanCb += (ok, message) => failure = ok ? null : message;
+                    FormWxLogin dialog = new FormWxLogin(wx);
+                    int notices = 0;
+                    using (Ui.CloseMessageBoxes(() => notices++))
+                    {
+                        dialog.Show();
+                        Ui.Pump(() => dialog.IsDisposed || !dialog.Visible);
+                    }
+                    Assert.Equal("expired", failure);
+                    Assert.Equal(1, notices);
+                    Assert.False(wx.Logined);
+                });
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+    }
+}
