@@ -70,6 +70,54 @@ namespace StockReminder.Tests
             });
         }
 
+        [Fact]
+        public void TimedRemindersFireOnceInTheirMinute()
+        {
+            Ui.Run(() =>
+            {
+                FormStock form = StartListing();
+                if (DateTime.Now.Second > 55)
+                    Thread.Sleep(6000);
+                DateTime now = DateTime.Now;
+                var clocks = Ui.Field<List<ClockInfo>>(form, "clocks");
+                ClockInfo daily = new ClockInfo { enabled = true, perwhat = StringTable.StringLookup.GetString(13214), hour = now.Hour, minute = now.Minute, remark = "daily" };
+                ClockInfo weekly = new ClockInfo { enabled = true, perwhat = StringTable.StringLookup.GetString(13222), freq = "w" + (((int)now.DayOfWeek + 1) % 7), hour = now.Hour, minute = now.Minute, remark = "other day", done = true };
+                ClockInfo off = new ClockInfo { enabled = false, perwhat = daily.perwhat, hour = now.Hour, minute = now.Minute, remark = "off", done = true };
+                clocks.AddRange(new[] { daily, weekly, off });
+                Ui.Call(form, "CheckClocks", null, EventArgs.Empty);
+                Ui.Call(form, "CheckClocks", null, EventArgs.Empty);
+                ListBox list = MessageList(form);
+                Assert.Equal(1, list.Items.Count);
+                Assert.Contains("daily", (string)list.Items[0]);
+                Assert.True(daily.done);
+                Assert.False(weekly.done);
+                Assert.False(off.done);
+            });
+        }
+
+        [Fact]
+        public void SoundTestWithoutItsFileSaysSoAndTheMessageWindowOpensOnItsButton()
+        {
+            Ui.Run(() =>
+            {
+                FormStock form = Ui.StartStock();
+                int notices = 0;
+                using (Ui.CloseMessageBoxes(() => notices++))
+                {
+                    Ui.Find<Button>(form, "btnBrowse").PerformClick();
+                }
+                Assert.Equal(1, notices);
+                FormMsg messages = Ui.Field<FormMsg>(form, "messageForm");
+                Ui.Find<Button>(form, "btnStart").PerformClick();
+                Assert.True(messages.Visible);
+                // Closed by the user it only hides, and shows again.
+                messages.Close();
+                Assert.False(messages.Visible);
+                Ui.Find<Button>(form, "btnStart").PerformClick();
+                Assert.True(messages.Visible);
+            });
+        }
+
         static Control Cell(TableLayoutPanel table, int row, int column)
         {
             return table.Controls[row * table.ColumnCount + column];
