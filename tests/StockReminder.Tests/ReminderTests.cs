@@ -118,6 +118,84 @@ namespace StockReminder.Tests
             });
         }
 
+        /// <summary>
+        /// A quote row under the column names the alert rules ask the stand-in for, as the quote
+        /// refresh fills it, with the high and low cells they colour.
+        /// </summary>
+        static DataGridViewRow QuoteRow()
+        {
+            DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+            foreach (int id in new[] { 220, 538, 666, 712, 2866, 2804, 14212, 14234, 14254, 14274, 684, 2894, 14164, 2948, 1014, 2964 })
+                grid.Columns.Add(StringTable.StringLookup.GetString(id), "");
+            grid.Columns.Add("high", "");
+            grid.Columns.Add("low", "");
+            grid.Rows.Add();
+            DataGridViewRow row = grid.Rows[0];
+            Action<int, string> set = (id, value) => row.Cells[StringTable.StringLookup.GetString(id)].Value = value;
+            set(220, "600000");
+            set(538, "name");
+            set(666, DateTime.Today.ToString("yyyy-MM-dd"));
+            set(14164, "time");
+            set(2866, "12");
+            set(2804, "8");
+            set(14212, "10");
+            set(14234, "10");
+            set(712, "10");
+            set(684, "0");
+            set(2894, "0");
+            set(1014, "0");
+            set(2964, "0");
+            return row;
+        }
+
+        [Fact]
+        public void PriceAlertsFireOnceOnEachChangeOfZone()
+        {
+            Ui.Run(() =>
+            {
+                FormStock form = StartListing();
+                Ui.Find<NumericUpDown>(form, "numericUpDownRangeRatio").Value = 5;
+                DataGridViewRow row = QuoteRow();
+                ListBox list = MessageList(form);
+                Func<string, int, string> check = (price, id) =>
+                {
+                    row.Cells[StringTable.StringLookup.GetString(id)].Value = price;
+                    int before = list.Items.Count;
+                    Ui.Call(form, "ProcessRow", row);
+                    return list.Items.Count == before ? null : (string)list.Items[before];
+                };
+                Assert.Null(check("10", 712));
+                Assert.Contains("12.7" + StringTable.StringLookup.GetString(14406) + StringTable.StringLookup.GetString(14310), check("12.7", 712));
+                Assert.Null(check("12.65", 712));
+                Assert.Contains(StringTable.StringLookup.GetString(14388), check("12", 712));
+                Assert.Null(check("11.5", 712));
+                Assert.Contains(StringTable.StringLookup.GetString(14292), check("7.5", 712));
+
+                // The other two alerts, on a second window, as an unregistered copy sends three.
+                form = StartListing();
+                list = MessageList(form);
+                row = QuoteRow();
+                row.Cells[StringTable.StringLookup.GetString(2894)].Value = "6";
+                Assert.Null(check("5", 684));
+                Assert.Contains(StringTable.StringLookup.GetString(14194), check("7", 684));
+                Assert.Null(check("8", 684));
+                Assert.Null(check("5", 684));
+                Assert.Contains(StringTable.StringLookup.GetString(14194), check("6", 684));
+                row.Cells[StringTable.StringLookup.GetString(1014)].Value = "100";
+                Assert.Null(check("50", 2964));
+                Assert.Contains(StringTable.StringLookup.GetString(14176), check("120", 2964));
+                Assert.Null(check("130", 2964));
+
+                // A quote dated after today is refused with a notice.
+                int notices = 0;
+                using (Ui.CloseMessageBoxes(() => notices++))
+                {
+                    Assert.Null(check(DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), 666));
+                }
+                Assert.Equal(1, notices);
+            });
+        }
+
         static Control Cell(TableLayoutPanel table, int row, int column)
         {
             return table.Controls[row * table.ColumnCount + column];
