@@ -51,7 +51,7 @@ namespace StockReminder
 
         public override int GetHashCode()
         {
-            return ccode == null ? 0 : ccode.GetHashCode();
+            return ccode.GetHashCode();
         }
     }
 }

@@ -16,6 +16,9 @@ namespace StockReminder
 
         public Color MergeColumnHeaderBackColor { get; set; }
 
+        /// <summary>
+        /// Kept as the designer sets it, from FormStock's resources.
+        /// </summary>
         public List<string> MergeColumnNames { get; set; }
 
         public void AddSpanHeader(int firstColumn, int count, string text)

@@ -15,6 +15,15 @@ namespace StockReminder.Tests
         }
 
         /// <summary>
+        /// Lets a minute about to end pass, so that a test's checks fall in one minute.
+        /// </summary>
+        static void WaitForAFreshMinute()
+        {
+            if (DateTime.Now.Second > 55)
+                Thread.Sleep(6000);
+        }
+
+        /// <summary>
         /// Reminders are listed in the message window; no sound, whose file is not here.
         /// </summary>
         static FormStock StartListing()
@@ -31,8 +40,7 @@ namespace StockReminder.Tests
             Ui.Run(() =>
             {
                 FormStock form = StartListing();
-                if (DateTime.Now.Second > 55)
-                    Thread.Sleep(6000);
+                WaitForAFreshMinute();
                 Ui.Find<NumericUpDown>(form, "delayUpDown").Value = DateTime.Now.Hour;
                 Ui.Find<NumericUpDown>(form, "minuteUpDown").Value = DateTime.Now.Minute;
                 Ui.Find<TextBox>(form, "messageTextBox").Text = "open";
@@ -76,8 +84,7 @@ namespace StockReminder.Tests
             Ui.Run(() =>
             {
                 FormStock form = StartListing();
-                if (DateTime.Now.Second > 55)
-                    Thread.Sleep(6000);
+                WaitForAFreshMinute();
                 DateTime now = DateTime.Now;
                 var clocks = Ui.Field<List<ClockInfo>>(form, "clocks");
                 ClockInfo daily = new ClockInfo { enabled = true, perwhat = StringTable.StringLookup.GetString(13214), hour = now.Hour, minute = now.Minute, remark = "daily" };

@@ -31,43 +31,16 @@ namespace StockReminder.Tests
             });
         }
 
-        [Fact]
-        public void SignInSendToSelfAndSessionEndReported()
+        /// <summary>
+        /// Runs the body on the UI thread while the stand-in listens where WxApi asks.
+        /// </summary>
+        static void WithServer(TimeSpan codeLife, Action<WxStandIn> body)
         {
-            WxStandIn server = new WxStandIn(Port, TimeSpan.FromMinutes(1));
+            WxStandIn server = new WxStandIn(Port, codeLife);
             server.Start();
             try
             {
-                Ui.Run(() =>
-                {
-                    WxApi wx = new WxApi();
-                    FormWxLogin dialog = new FormWxLogin(wx);
-                    Task phone = Phone("scan", "confirm");
-                    int failures = 0;
-                    using (Ui.CloseMessageBoxes(() => failures++))
-                    {
-                        dialog.Show();
-                        Ui.Pump(() => dialog.IsDisposed || !dialog.Visible);
-                    }
-                    Assert.Equal(0, failures);
-                    Assert.True(phone.IsCompleted);
-                    Assert.True(wx.Logined);
-                    Assert.Equal(WxStandIn.NickName, wx.GetNickname());
-
-                    Assert.True(wx.SendMsg2Self("hello me"));
-                    Assert.Equal(new[] { "hello me" }, server.Messages);
-
-                    bool? ended = null;
-                    string reason = null;
-                    wx.DogWatchingCb += (succ, why) => { ended = succ; reason = why; };
-                    wx.DogWatchingAsyn();
-                    Phone("logout?reason=bye");
-                    Ui.Pump(() => ended != null);
-                    Assert.True(ended);
-                    Assert.Equal("bye", reason);
-                    Assert.False(wx.Logined);
-                    Assert.False(wx.SendMsg2Self("too late"));
-                });
+                Ui.Run(() => body(server));
             }
             finally
             {
@@ -76,33 +49,59 @@ namespace StockReminder.Tests
         }
 
         [Fact]
+        public void SignInSendToSelfAndSessionEndReported()
+        {
+            WithServer(TimeSpan.FromMinutes(1), server =>
+            {
+                WxApi wx = new WxApi();
+                FormWxLogin dialog = new FormWxLogin(wx);
+                Task phone = Phone("scan", "confirm");
+                int failures = 0;
+                using (Ui.CloseMessageBoxes(() => failures++))
+                {
+                    dialog.Show();
+                    Ui.Pump(() => dialog.IsDisposed || !dialog.Visible);
+                }
+                Assert.Equal(0, failures);
+                Assert.True(phone.IsCompleted);
+                Assert.True(wx.Logined);
+                Assert.Equal(WxStandIn.NickName, wx.GetNickname());
+
+                Assert.True(wx.SendMsg2Self("hello me"));
+                Assert.Equal(new[] { "hello me" }, server.Messages);
+
+                bool? ended = null;
+                string reason = null;
+                wx.DogWatchingCb += (succ, why) => { ended = succ; reason = why; };
+                wx.DogWatchingAsyn();
+                Phone("logout?reason=bye");
+                Ui.Pump(() => ended != null);
+                Assert.True(ended);
+                Assert.Equal("bye", reason);
+                Assert.False(wx.Logined);
+                Assert.False(wx.SendMsg2Self("too late"));
+            });
+        }
+
+        [Fact]
         public void CodeExpiringBeforeTheScanEndsTheSignIn()
         {
-            WxStandIn server = new WxStandIn(Port, TimeSpan.FromSeconds(2));
-            server.Start();
-            try
+            WithServer(TimeSpan.FromSeconds(2), server =>
             {
-                Ui.Run(() =>
+                WxApi wx = new WxApi();
+                string failure = null;
+                wx.Wait4ScanCb += (ok, message) => failure = ok ? null : message;
+                FormWxLogin dialog = new FormWxLogin(wx);
+                int notices = 0;
+                using (Ui.CloseMessageBoxes(() => notices++))
                 {
-                    WxApi wx = new WxApi();
-                    string failure = null;
-                    wx.Wait4ScanCb += (ok, message) => failure = ok ? null : message;
-                    FormWxLogin dialog = new FormWxLogin(wx);
-                    int notices = 0;
-                    using (Ui.CloseMessageBoxes(() => notices++))
-                    {
-                        dialog.Show();
-                        Ui.Pump(() => dialog.IsDisposed || !dialog.Visible);
-                    }
-                    Assert.Equal("expired", failure);
-                    Assert.Equal(1, notices);
-                    Assert.False(wx.Logined);
-                });
-            }
-            finally
-            {
-                server.Stop();
-            }
+                    dialog.Show();
+                    Ui.Pump(() => dialog.IsDisposed || !dialog.Visible);
+                }
+                Assert.Equal("expired", failure);
+                Assert.Equal(1, notices);
+                Assert.False(wx.Logined);
+            });
         }
     }
 }
