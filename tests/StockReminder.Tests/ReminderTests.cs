@@ -86,8 +86,22 @@ namespace StockReminder.Tests
                 FormStock form = StartListing();
                 WaitForAFreshMinute();
                 DateTime now = DateTime.Now;
+                // A daily clock entered in the dialog, as the user does from the main window.
+                using (Ui.WhenOpen("FormMoreTimerReminder", dialog =>
+                {
+                    TableLayoutPanel table = Ui.Find<TableLayoutPanel>(dialog, StringTable.StringLookup.GetString(13342));
+                    ((CheckBox)Cell(table, 1, 0)).Checked = true;
+                    ((ComboBox)Cell(table, 1, 1)).SelectedIndex = 0;
+                    ((NumericUpDown)Cell(table, 1, 3)).Value = now.Hour;
+                    ((NumericUpDown)Cell(table, 1, 4)).Value = now.Minute;
+                    Cell(table, 1, 5).Text = "daily";
+                    Ui.Find<Button>(dialog, StringTable.StringLookup.GetString(13310)).PerformClick();
+                }))
+                {
+                    Ui.Find<Button>(form, "btnStop").PerformClick();
+                }
                 var clocks = Ui.Field<List<ClockInfo>>(form, "clocks");
-                ClockInfo daily = new ClockInfo { enabled = true, perwhat = StringTable.StringLookup.GetString(13214), hour = now.Hour, minute = now.Minute, remark = "daily" };
+                ClockInfo daily = clocks[0];
                 ClockInfo weekly = new ClockInfo { enabled = true, perwhat = StringTable.StringLookup.GetString(13222), freq = "w" + (((int)now.DayOfWeek + 1) % 7), hour = now.Hour, minute = now.Minute, remark = "other day", done = true };
                 ClockInfo off = new ClockInfo { enabled = false, perwhat = daily.perwhat, hour = now.Hour, minute = now.Minute, remark = "off", done = true };
                 clocks.AddRange(new[] { daily, weekly, off });
@@ -238,7 +252,7 @@ namespace StockReminder.Tests
                     again.Show();
                     table = Ui.Find<TableLayoutPanel>(again, StringTable.StringLookup.GetString(13342));
                     ((CheckBox)Cell(table, 2, 0)).Checked = true;
-                    ((ComboBox)Cell(table, 2, 1)).Text = "月报";
+                    ((ComboBox)Cell(table, 2, 1)).SelectedIndex = 1;
                     ((ComboBox)Cell(table, 2, 2)).SelectedIndex = 0;
                     Cell(table, 2, 5).Text = "weekly";
                     if (missing == 1)
