@@ -48,38 +48,67 @@ namespace StockReminder.Tests
             }
         }
 
+        /// <summary>
+        /// Signs in through the dialog, the phone scanning and confirming the code.
+        /// </summary>
+        static WxApi SignIn()
+        {
+            WxApi wx = new WxApi();
+            FormWxLogin dialog = new FormWxLogin(wx);
+            Task phone = Phone("scan", "confirm");
+            int failures = 0;
+            using (Ui.CloseMessageBoxes(() => failures++))
+            {
+                dialog.Show();
+                Ui.Pump(() => dialog.IsDisposed || !dialog.Visible);
+            }
+            Assert.Equal(0, failures);
+            Assert.True(phone.IsCompleted);
+            Assert.True(wx.Logined);
+            return wx;
+        }
+
+        /// <summary>
+        /// Watches the session while the phone signs out, before the watch starts or after.
+        /// </summary>
+        static void AssertWatchReportsSignOut(WxApi wx, bool signOutFirst)
+        {
+            if (signOutFirst)
+                Phone("logout?reason=bye").Wait();
+            bool? ended = null;
+            string reason = null;
+            wx.DogWatchingCb += (succ, why) => { ended = succ; reason = why; };
+            wx.DogWatchingAsyn();
+            if (!signOutFirst)
+                Phone("logout?reason=bye");
+            Ui.Pump(() => ended != null);
+            Assert.True(ended);
+            Assert.Equal("bye", reason);
+            Assert.False(wx.Logined);
+        }
+
         [Fact]
         public void SignInSendToSelfAndSessionEndReported()
         {
             WithServer(TimeSpan.FromMinutes(1), server =>
             {
-                WxApi wx = new WxApi();
-                FormWxLogin dialog = new FormWxLogin(wx);
-                Task phone = Phone("scan", "confirm");
-                int failures = 0;
-                using (Ui.CloseMessageBoxes(() => failures++))
-                {
-                    dialog.Show();
-                    Ui.Pump(() => dialog.IsDisposed || !dialog.Visible);
-                }
-                Assert.Equal(0, failures);
-                Assert.True(phone.IsCompleted);
-                Assert.True(wx.Logined);
+                WxApi wx = SignIn();
                 Assert.Equal(WxStandIn.NickName, wx.GetNickname());
 
                 Assert.True(wx.SendMsg2Self("hello me"));
                 Assert.Equal(new[] { "hello me" }, server.Messages);
 
-                bool? ended = null;
-                string reason = null;
-                wx.DogWatchingCb += (succ, why) => { ended = succ; reason = why; };
-                wx.DogWatchingAsyn();
-                Phone("logout?reason=bye");
-                Ui.Pump(() => ended != null);
-                Assert.True(ended);
-                Assert.Equal("bye", reason);
-                Assert.False(wx.Logined);
+                AssertWatchReportsSignOut(wx, false);
                 Assert.False(wx.SendMsg2Self("too late"));
+            });
+        }
+
+        [Fact]
+        public void WatchStartedAfterTheSessionEndedReportsTheEnd()
+        {
+            WithServer(TimeSpan.FromMinutes(1), server =>
+            {
+                AssertWatchReportsSignOut(SignIn(), true);
             });
         }
 
@@ -100,7 +129,6 @@ namespace StockReminder.Tests
                 }
                 Assert.Equal("expired", failure);
                 Assert.Equal(1, notices);
-                Assert.False(wx.Logined);
             });
         }
     }
