@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
+using System.Net;
 using System.Text;
 using CookieClient;
 using Newtonsoft.Json.Linq;
@@ -36,61 +37,92 @@ namespace Brarafen
         public event GetContactListEventHandler GetContactListCb;
         public event DogWatchingEventHandler DogWatchingCb;
 
-        private readonly string server = ConfigurationManager.AppSettings["WxServer"];
-        private readonly CookieWebClient client = new CookieWebClient();
-        private string uuid = "";
-        private string ticket = "";
-        private string userName = "";
-        private string nickname = "";
-        private List<WxContactInfo> contacts = new List<WxContactInfo>();
+        /// <summary>
+        /// What an async step does with the server's answer, or with null and the error's message.
+        /// </summary>
+        private delegate void StepHandler(string result, string error);
+
+        private readonly string _server = ConfigurationManager.AppSettings["WxServer"];
+        private readonly CookieWebClient _client = new CookieWebClient();
+        private string _uuid = "";
+        private string _ticket = "";
+        private string _userName = "";
+        private string _nickname = "";
+        private List<WxContactInfo> _contacts = new List<WxContactInfo>();
 
         public bool Logined { get; private set; }
 
         public WxApi()
         {
-            client.Encoding = Encoding.UTF8;
-            client.DownloadStringCompleted += (s, e) => Completed(e, () => e.Result);
-            client.UploadStringCompleted += (s, e) => Completed(e, () => e.Result);
-            client.DownloadDataCompleted += (s, e) =>
-                DownloadQRCodeCb?.Invoke(e.Cancelled || e.Error != null ? new byte[0] : e.Result);
+            _client.Encoding = Encoding.UTF8;
+            _client.DownloadStringCompleted += new DownloadStringCompletedEventHandler(client_DownloadStringCompleted);
+            _client.UploadStringCompleted += new UploadStringCompletedEventHandler(client_UploadStringCompleted);
+            _client.DownloadDataCompleted += new DownloadDataCompletedEventHandler(client_DownloadDataCompleted);
+        }
+
+        private void client_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
+        {
+            Completed(e, e.Cancelled || e.Error != null ? null : e.Result);
+        }
+
+        private void client_UploadStringCompleted(object sender, UploadStringCompletedEventArgs e)
+        {
+            Completed(e, e.Cancelled || e.Error != null ? null : e.Result);
+        }
+
+        private void client_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
+        {
+            if (DownloadQRCodeCb != null)
+                DownloadQRCodeCb(e.Cancelled || e.Error != null ? new byte[0] : e.Result);
         }
 
         /// <summary>
         /// Hands the answer, or null and the error's message, to the step that asked.
         /// </summary>
-        private static void Completed(AsyncCompletedEventArgs e, Func<string> result)
+        private static void Completed(AsyncCompletedEventArgs e, string result)
         {
-            Action<string, string> done = (Action<string, string>)e.UserState;
+            StepHandler done = (StepHandler)e.UserState;
             if (e.Cancelled)
                 done(null, "cancelled");
             else if (e.Error != null)
                 done(null, e.Error.Message);
             else
-                done(result(), null);
+                done(result, null);
         }
 
-        private void Get(string path, Action<string, string> done)
+        /// <summary>
+        /// The error's message when there is one, else the answer.
+        /// </summary>
+        private static string Message(string result, string error)
         {
-            client.DownloadStringAsync(new Uri(server + path), done);
+            return error == null ? result : error;
         }
 
-        private void Post(string path, string body, Action<string, string> done)
+        private void Get(string path, StepHandler done)
         {
-            client.UploadStringAsync(new Uri(server + path), "POST", body, done);
+            _client.DownloadStringAsync(new Uri(_server + path), done);
+        }
+
+        private void Post(string path, string body, StepHandler done)
+        {
+            _client.UploadStringAsync(new Uri(_server + path), "POST", body, done);
         }
 
         public void QueryUUIDAsync()
         {
-            Get("uuid", (r, err) =>
-            {
-                uuid = r ?? "";
-                QueryUUIDCb?.Invoke(uuid, err ?? "");
-            });
+            Get("uuid", new StepHandler(QueryUUIDDone));
+        }
+
+        private void QueryUUIDDone(string result, string error)
+        {
+            _uuid = result == null ? "" : result;
+            if (QueryUUIDCb != null)
+                QueryUUIDCb(_uuid, error == null ? "" : error);
         }
 
         public void DownloadQRCodeAsync()
         {
-            client.DownloadDataAsync(new Uri(server + "qrcode?uuid=" + uuid));
+            _client.DownloadDataAsync(new Uri(_server + "qrcode?uuid=" + _uuid));
         }
 
         /// <summary>
@@ -98,34 +130,45 @@ namespace Brarafen
         /// </summary>
         public void Wait4ScanAsync()
         {
-            Get("scan?uuid=" + uuid, (r, err) =>
-            {
-                if (r == "waiting")
-                    Wait4ScanAsync();
-                else
-                    Wait4ScanCb?.Invoke(r == "scanned", err ?? r);
-            });
+            Get("scan?uuid=" + _uuid, new StepHandler(Wait4ScanDone));
+        }
+
+        private void Wait4ScanDone(string result, string error)
+        {
+            if (result == "waiting")
+                Wait4ScanAsync();
+            else if (Wait4ScanCb != null)
+                Wait4ScanCb(result == "scanned", Message(result, error));
         }
 
         public void Wait4ConfirmAsync()
         {
-            Get("confirm?uuid=" + uuid, (r, err) =>
+            Get("confirm?uuid=" + _uuid, new StepHandler(Wait4ConfirmDone));
+        }
+
+        private void Wait4ConfirmDone(string result, string error)
+        {
+            if (result == "waiting")
             {
-                if (r == "waiting")
-                {
-                    Wait4ConfirmAsync();
-                    return;
-                }
-                bool confirmed = r != null && r.StartsWith("confirmed:");
-                if (confirmed)
-                    ticket = r.Substring("confirmed:".Length);
-                Wait4ConfirmCb?.Invoke(confirmed, err ?? r);
-            });
+                Wait4ConfirmAsync();
+                return;
+            }
+            bool confirmed = result != null && result.StartsWith("confirmed:");
+            if (confirmed)
+                _ticket = result.Substring("confirmed:".Length);
+            if (Wait4ConfirmCb != null)
+                Wait4ConfirmCb(confirmed, Message(result, error));
         }
 
         public void LoginAsync()
         {
-            Get("login?ticket=" + Uri.EscapeDataString(ticket), (r, err) => LoginCb?.Invoke(r == "ok", err ?? r));
+            Get("login?ticket=" + Uri.EscapeDataString(_ticket), new StepHandler(LoginDone));
+        }
+
+        private void LoginDone(string result, string error)
+        {
+            if (LoginCb != null)
+                LoginCb(result == "ok", Message(result, error));
         }
 
         /// <summary>
@@ -133,50 +176,64 @@ namespace Brarafen
         /// </summary>
         public void InitAsync()
         {
-            Post("init", "", (r, err) =>
+            Post("init", "", new StepHandler(InitDone));
+        }
+
+        private void InitDone(string result, string error)
+        {
+            if (result == null)
             {
-                if (r == null)
-                {
-                    InitCb?.Invoke("", err);
-                    return;
-                }
-                JObject user = JObject.Parse(r);
-                userName = (string)user["UserName"];
-                nickname = (string)user["NickName"];
-                Logined = true;
-                InitCb?.Invoke(nickname, "");
-            });
+                if (InitCb != null)
+                    InitCb("", error);
+                return;
+            }
+            JObject user = JObject.Parse(result);
+            _userName = (string)user["UserName"];
+            _nickname = (string)user["NickName"];
+            Logined = true;
+            if (InitCb != null)
+                InitCb(_nickname, "");
         }
 
         public void EnableNotifyAsync()
         {
-            Post("notify", userName, (r, err) => EnableNotifyCb?.Invoke(r == "ok", err ?? r));
+            Post("notify", _userName, new StepHandler(EnableNotifyDone));
+        }
+
+        private void EnableNotifyDone(string result, string error)
+        {
+            if (EnableNotifyCb != null)
+                EnableNotifyCb(result == "ok", Message(result, error));
         }
 
         public void GetContactListAsync()
         {
-            Post("contacts", "", (r, err) =>
+            Post("contacts", "", new StepHandler(GetContactListDone));
+        }
+
+        private void GetContactListDone(string result, string error)
+        {
+            if (result == null)
             {
-                if (r == null)
-                {
-                    GetContactListCb?.Invoke(false, err);
-                    return;
-                }
-                contacts = new List<WxContactInfo>();
-                foreach (JObject c in JArray.Parse(r))
-                    contacts.Add(new WxContactInfo((string)c["UserName"], (string)c["NickName"], (string)c["HeadImgUrl"]));
-                GetContactListCb?.Invoke(true, contacts.Count.ToString());
-            });
+                if (GetContactListCb != null)
+                    GetContactListCb(false, error);
+                return;
+            }
+            _contacts = new List<WxContactInfo>();
+            foreach (JObject c in JArray.Parse(result))
+                _contacts.Add(new WxContactInfo((string)c["UserName"], (string)c["NickName"], (string)c["HeadImgUrl"]));
+            if (GetContactListCb != null)
+                GetContactListCb(true, _contacts.Count.ToString());
         }
 
         public void CancelASync()
         {
-            client.CancelAsync();
+            _client.CancelAsync();
         }
 
         public string GetNickname()
         {
-            return nickname;
+            return _nickname;
         }
 
         /// <summary>
@@ -186,10 +243,10 @@ namespace Brarafen
         {
             try
             {
-                using (CookieWebClient sender = new CookieWebClient(client.GetCookieContainer()))
+                using (CookieWebClient sender = new CookieWebClient(_client.GetCookieContainer()))
                 {
                     sender.Encoding = Encoding.UTF8;
-                    return sender.UploadString(server + "send?to=" + Uri.EscapeDataString(userName), text) == "ok";
+                    return sender.UploadString(_server + "send?to=" + Uri.EscapeDataString(_userName), text) == "ok";
                 }
             }
             catch (Exception)
@@ -204,26 +261,30 @@ namespace Brarafen
         /// </summary>
         public void DogWatchingAsyn()
         {
-            CookieWebClient watch = new CookieWebClient(client.GetCookieContainer());
+            CookieWebClient watch = new CookieWebClient(_client.GetCookieContainer());
             watch.Encoding = Encoding.UTF8;
-            watch.DownloadStringCompleted += (s, e) =>
+            watch.DownloadStringCompleted += new DownloadStringCompletedEventHandler(watch_DownloadStringCompleted);
+            watch.DownloadStringAsync(new Uri(_server + "watch"));
+        }
+
+        private void watch_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
+        {
+            ((CookieWebClient)sender).Dispose();
+            if (e.Cancelled || e.Error != null)
             {
-                watch.Dispose();
-                if (e.Cancelled || e.Error != null)
-                {
-                    DogWatchingCb?.Invoke(false, e.Error == null ? "cancelled" : e.Error.Message);
-                }
-                else if (e.Result == "alive")
-                {
-                    DogWatchingAsyn();
-                }
-                else
-                {
-                    Logined = false;
-                    DogWatchingCb?.Invoke(true, e.Result.StartsWith("ended:") ? e.Result.Substring("ended:".Length) : e.Result);
-                }
-            };
-            watch.DownloadStringAsync(new Uri(server + "watch"));
+                if (DogWatchingCb != null)
+                    DogWatchingCb(false, e.Error == null ? "cancelled" : e.Error.Message);
+            }
+            else if (e.Result == "alive")
+            {
+                DogWatchingAsyn();
+            }
+            else
+            {
+                Logined = false;
+                if (DogWatchingCb != null)
+                    DogWatchingCb(true, e.Result.StartsWith("ended:") ? e.Result.Substring("ended:".Length) : e.Result);
+            }
         }
     }
 }

@@ -14,13 +14,20 @@ namespace ReminderBase
 
         public FormMsg()
         {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
             listMsgs = new ListBox();
+            SuspendLayout();
             listMsgs.Dock = DockStyle.Fill;
             listMsgs.HorizontalScrollbar = true;
             Controls.Add(listMsgs);
             ClientSize = new Size(600, 300);
             StartPosition = FormStartPosition.CenterScreen;
-            FormClosing += FormMsg_FormClosing;
+            FormClosing += new FormClosingEventHandler(FormMsg_FormClosing);
+            ResumeLayout(false);
         }
 
         public void AddMsg(string title, string msg)

@@ -60,7 +60,8 @@ namespace StockReminder
                     e.Graphics.FillRectangle(back, band);
                     e.Graphics.DrawRectangle(border, band.X, band.Y, band.Width - 1, band.Height - 1);
                 }
-                TextRenderer.DrawText(e.Graphics, span.Value.Value, ColumnHeadersDefaultCellStyle.Font ?? Font, band, ColumnHeadersDefaultCellStyle.ForeColor,
+                Font font = ColumnHeadersDefaultCellStyle.Font == null ? Font : ColumnHeadersDefaultCellStyle.Font;
+                TextRenderer.DrawText(e.Graphics, span.Value.Value, font, band, ColumnHeadersDefaultCellStyle.ForeColor,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
