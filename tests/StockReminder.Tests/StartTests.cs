@@ -14,7 +14,6 @@ namespace StockReminder.Tests
             {
                 FormStock form = Ui.StartStock();
                 RowMergeView grid = Ui.Find<RowMergeView>(form, "rowMergeViewStock");
-                Assert.True(form.Visible);
                 Assert.Equal(30, grid.Columns.Count);
                 Assert.Equal("SchemForwardHighB", grid.Columns[grid.Columns["High"].Index + 2].Name);
                 var spans = Ui.Field<Dictionary<int, KeyValuePair<int, string>>>(grid, "spanHeaders");

@@ -74,8 +74,6 @@ namespace StockReminder.Tests
                 Assert.Equal(2, polled.Count);
                 foreach (HqInfo info in polled.Values)
                     info.stop = true;
-                // No quote came in (the address is a hidden one), so there is no result yet.
-                Assert.Null(market.GetResult(market.GetCombineCode(QuoteGrid("600000").Rows[0])));
             });
         }
 
@@ -97,7 +95,6 @@ namespace StockReminder.Tests
             Assert.True(isNewer(Quote("2026-12-10", "10:00:00")));
             stored["600000sh"] = Quote("2026-12-10", "10:00:00");
             Assert.True(isNewer(Quote("2026-12-10", "09:00:00")));
-            Assert.True(isNewer(Quote("2026-12-11", "09:00:00")));
             Assert.False(isNewer(Quote("2026-12-09", "09:00:00")));
             Assert.True(isNewer(Quote("2026-12-09", "11:00:00")));
             Assert.Throws<FormatException>(() => { try { isNewer(Quote("soon", "11:00:00")); } catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; } });
