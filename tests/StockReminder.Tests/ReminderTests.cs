@@ -104,7 +104,7 @@ namespace StockReminder.Tests
                 ClockInfo daily = clocks[0];
                 ClockInfo weekly = new ClockInfo { enabled = true, perwhat = StringTable.StringLookup.GetString(13222), freq = "w" + (((int)now.DayOfWeek + 1) % 7), hour = now.Hour, minute = now.Minute, remark = "other day", done = true };
                 ClockInfo off = new ClockInfo { enabled = false, perwhat = daily.perwhat, hour = now.Hour, minute = now.Minute, remark = "off", done = true };
-                clocks.AddRange(new[] { daily, weekly, off });
+                clocks.AddRange(new[] { weekly, off });
                 Ui.Call(form, "CheckClocks", null, EventArgs.Empty);
                 Ui.Call(form, "CheckClocks", null, EventArgs.Empty);
                 ListBox list = MessageList(form);
