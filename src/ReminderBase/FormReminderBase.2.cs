@@ -104,12 +104,12 @@ namespace ReminderBase
 
             var reminderText = "";
             // The second pass checks only rows that are selected and, when an "enabled" column
-            // exists, enabled.
+            // exists, enabled; an empty "enabled" cell counts as not enabled.
             foreach (DataGridViewRow row in DataGrid.Rows)
             {
                 if (!HasCellValue(row.Cells["selected"]))
                     continue;
-                if (row.DataGridView.Columns.Contains("enabled") && !bool.Parse(row.Cells["enabled"].Value.ToString()))
+                if (row.DataGridView.Columns.Contains("enabled") && (!HasCellValue(row.Cells["enabled"]) || !bool.Parse(row.Cells["enabled"].Value.ToString())))
                     continue;
                 code = (string)GetRowCombineCode(Market, row);
                 result = Market.GetResult(code);

@@ -66,10 +66,10 @@ public partial class EmMarket : ReminderBase.MarketBase {
     public override void ReadFromWeb() {
       List<HqInfo> hqList = new List<HqInfo>();
       foreach (DataGridViewRow row in gdv.Rows) {
-        // The column is checked only when the grid has it. Its value must parse as True or False,
-        // or bool.Parse throws.
+        // The column is checked only when the grid has it. An empty cell counts as unticked;
+        // any other value must parse as True or False, or bool.Parse throws.
         if (row.DataGridView.Columns.Contains(StringTable.StringLookup.GetString(774))) {
-          if (!bool.Parse(row.Cells[StringTable.StringLookup.GetString(774)].Value.ToString())) {
+          if (!CellHasValue(row.Cells[StringTable.StringLookup.GetString(774)]) || !bool.Parse(row.Cells[StringTable.StringLookup.GetString(774)].Value.ToString())) {
             continue;
           }
         }
@@ -161,11 +161,11 @@ public partial class EmMarket : ReminderBase.MarketBase {
         return true;
       }
       DateTime oldDate = DateTime.Parse(old[StringTable.StringLookup.GetString(654)]);
-      // A date on or after the stored one is accepted at once. The time field is compared only
-      // when the new date is earlier. DateTime.Parse throws FormatException on text it cannot
-      // read.
-      if (DateTime.Parse(results[StringTable.StringLookup.GetString(654)]) >= oldDate) {
-        return true;
+      DateTime newDate = DateTime.Parse(results[StringTable.StringLookup.GetString(654)]);
+      // A later date is accepted at once and an earlier one refused. The time field is compared
+      // only on the same date. DateTime.Parse throws FormatException on text it cannot read.
+      if (newDate != oldDate) {
+        return newDate > oldDate;
       }
       DateTime oldTime = DateTime.Parse(old[StringTable.StringLookup.GetString(666)]);
       if (DateTime.Parse(results[StringTable.StringLookup.GetString(666)]) > oldTime) {

@@ -258,11 +258,13 @@ namespace StockReminder
                 try
                 {
                     decimal price = decimal.Parse(row.Cells["Price"].Value.ToString());
-                    // The limit-up price is taken as 10% above the prior close, e.g. a close of
-                    // 10.00 gives 11.000. Both sides are formatted to three decimals before
-                    // comparing, so 11.00 and 11.000 count as equal despite their different
-                    // decimal scale.
-                    decimal limitUpPrice = decimal.Parse(row.Cells["UsualBeforeOpenPrice"].Value.ToString()) * 1.1m;
+                    // The limit-up price is taken as 10% above the prior close, rounded half up as
+                    // prices are quoted: to three decimals for B-shares and Hong Kong shares, to
+                    // two for the rest (as UpdateTargetPrice writes them), e.g. a close of 10.13
+                    // gives 11.14. Both sides are formatted to three decimals before comparing, so
+                    // 11.14 and 11.140 count as equal despite their different decimal scale.
+                    string cat = Convert.ToString(row.Cells["CatMarketFromCode"].Value);
+                    decimal limitUpPrice = Math.Round(decimal.Parse(row.Cells["UsualBeforeOpenPrice"].Value.ToString()) * 1.1m, cat == "B股" || cat == "港股" ? 3 : 2, MidpointRounding.AwayFromZero);
                     if (price.ToString("0.000") == limitUpPrice.ToString("0.000"))
                     {
                         decimal maxBuy1 = 0m;
@@ -509,7 +511,7 @@ namespace StockReminder
             this.labelTip.Name = "labelTip";
             this.labelTip.Size = new System.Drawing.Size(271, 13);
             this.labelTip.TabIndex = 25;
-            this.labelTip.Text = "in transaction's time\facing the hundred million shares opening price";
+            this.labelTip.Text = "in transaction's time facing the hundred million shares opening price";
             // 
             // rowMergeViewStock
             // 

@@ -64,14 +64,41 @@ namespace StockReminder.Tests
         }
 
         [Fact]
-        public void RepeatedRowsArePolledOnce()
+        public void LimitUpBuy1IsTrackedAtTheQuotedLimitPrice()
         {
             Ui.Run(() =>
             {
-                EmMarket market = new EmMarket(QuoteGrid("600000", "600000", "600001"));
+                FormStock form = new FormStock();
+                Ui.Call(form, "CaseInit");
+                DataGridView grid = Ui.Find<RowMergeView>(form, "rowMergeViewStock");
+                // The threshold column that the status colour is kept in, under the stand-in's name.
+                grid.Columns.Add(StringLookup.GetString(2964), "");
+                grid.Rows.Add();
+                DataGridViewRow row = grid.Rows[0];
+                row.Cells["CatMarketFromCode"].Value = "沪市A股";
+                // 10.13 * 1.1 = 11.143, quoted as 11.14.
+                row.Cells["UsualBeforeOpenPrice"].Value = "10.13";
+                row.Cells["Price"].Value = "11.14";
+                row.Cells["Buy1"].Value = "5000";
+                Ui.Call(form, "UpdateBuy1Threhold", grid.Columns["Price"].Index, row);
+                Assert.Equal("5000", row.Cells["Buy1Max"].Value);
+            });
+        }
+
+        [Fact]
+        public void RepeatedRowsArePolledOnceAndRowsNotTickedNotAtAll()
+        {
+            Ui.Run(() =>
+            {
+                DataGridView grid = QuoteGrid("600000", "600000", "600001");
+                // The tick column, under the name EmMarket asks for; the last row's is still empty.
+                grid.Columns.Add(StringLookup.GetString(774), "");
+                grid.Rows[0].Cells[3].Value = "True";
+                grid.Rows[1].Cells[3].Value = "True";
+                EmMarket market = new EmMarket(grid);
                 market.ReadFromWeb();
                 var polled = Ui.Field<Dictionary<string, HqInfo>>(market, "mapToday");
-                Assert.Equal(2, polled.Count);
+                Assert.Equal(1, polled.Count);
                 foreach (HqInfo info in polled.Values)
                     info.stop = true;
             });
@@ -94,9 +121,10 @@ namespace StockReminder.Tests
             stored["600000sh"] = new Dictionary<string, string>();
             Assert.True(isNewer(Quote("2026-12-10", "10:00:00")));
             stored["600000sh"] = Quote("2026-12-10", "10:00:00");
-            Assert.True(isNewer(Quote("2026-12-10", "09:00:00")));
-            Assert.False(isNewer(Quote("2026-12-09", "09:00:00")));
-            Assert.True(isNewer(Quote("2026-12-09", "11:00:00")));
+            Assert.True(isNewer(Quote("2026-12-11", "09:00:00")));
+            Assert.False(isNewer(Quote("2026-12-09", "11:00:00")));
+            Assert.True(isNewer(Quote("2026-12-10", "11:00:00")));
+            Assert.False(isNewer(Quote("2026-12-10", "09:00:00")));
             Assert.Throws<FormatException>(() => { try { isNewer(Quote("soon", "11:00:00")); } catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; } });
         }
     }
