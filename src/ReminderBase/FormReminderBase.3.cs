@@ -46,7 +46,8 @@ namespace ReminderBase
             {
                 decimal price = ParseDecimal(e.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString());
                 decimal threhold = ParseDecimal(e.Cells[StringTable.StringLookup.GetString(2964)].Value.ToString());
-                // Strictly below the threshold; an equal price does not fire.
+                // Strictly below the threshold; an equal price does not fire. RAISED suppresses
+                // repeats until the price is back at or above the threshold, which rearms it.
                 if (price < threhold)
                 {
                     if (b != Buy1ThreholdStatus.RAISED)
@@ -55,6 +56,10 @@ namespace ReminderBase
                         SetColor4Buy1ThreholdStatus(e, Buy1ThreholdStatus.RAISED);
                     }
                     return t;
+                }
+                if (b != Buy1ThreholdStatus.INIT)
+                {
+                    SetColor4Buy1ThreholdStatus(e, Buy1ThreholdStatus.INIT);
                 }
             }
             catch { }

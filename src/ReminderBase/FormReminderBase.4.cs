@@ -268,7 +268,8 @@ namespace ReminderBase
                                 text = StringTable.StringLookup.uP9DmBRG0F(14336);
                                 SetThresholdStyle(e, AlertLevel.NearLower);
                             }
-                            if (text.Length > 0)
+                            // Only a low that crossed gets its value; a high's text stays as it is.
+                            if (low <= lower || low < lowerLow)
                             {
                                 text = text + StringTable.StringLookup.uP9DmBRG0F(14442) + e.Cells[lowColumn].Value.ToString() + StringTable.StringLookup.uP9DmBRG0F(248);
                             }

@@ -143,19 +143,20 @@ namespace ReminderBase
         {
             string msg = "";
             Decimal _wdPrice = 0;
+            Decimal _basePrice = 0;
             try
             {
                 _wdPrice =
                     Decimal.Parse(e.Cells["DayWithdrawRatio"].Value.ToString());
+                _basePrice =
+                    Decimal.Parse(e.Cells["BasePrice2"].Value.ToString());
             }
             catch
             {
-                // A blank or unreadable pullback price gives no message and leaves the stored
-                // state unchanged.
+                // A blank or unreadable pullback or base price gives no message and leaves the
+                // stored state unchanged.
                 return "";
             }
-            Decimal _basePrice =
-                Decimal.Parse(e.Cells["BasePrice2"].Value.ToString());
 
             // The first check seeds the state: Near when the ratio is 0 (the pullback price equals
             // the high), otherwise Above.

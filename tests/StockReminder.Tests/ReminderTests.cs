@@ -191,6 +191,14 @@ namespace StockReminder.Tests
                 Assert.Contains(StringTable.StringLookup.GetString(14388), check("12", 712));
                 Assert.Null(check("11.5", 712));
                 Assert.Contains(StringTable.StringLookup.GetString(14292), check("7.5", 712));
+                // A day's high past upper, with a low that fell but stayed above lower, reports the
+                // high alone. The rule is asked directly: this window has sent its three reminders.
+                row = QuoteRow();
+                Ui.Call(form, "GetReminderMessage", row);
+                row.Cells[StringTable.StringLookup.GetString(14212)].Value = "12.2";
+                row.Cells[StringTable.StringLookup.GetString(14234)].Value = "9";
+                Assert.Equal(StringTable.StringLookup.GetString(14424) + StringTable.StringLookup.GetString(14442) + "12.2" + StringTable.StringLookup.GetString(248),
+                    Ui.Call(form, "GetReminderMessage", row));
 
                 // The other two alerts, on a second window, as an unregistered copy sends three.
                 form = StartListing();
@@ -206,6 +214,11 @@ namespace StockReminder.Tests
                 Assert.Null(check("50", 2964));
                 Assert.Contains(StringTable.StringLookup.GetString(14176), check("120", 2964));
                 Assert.Null(check("130", 2964));
+                // Back at the threshold rearms it, so the next drop alerts again (asked directly).
+                row.Cells[StringTable.StringLookup.GetString(2964)].Value = "100";
+                Assert.Equal("", Ui.Call(form, "GetBuy1ThresholdText", row));
+                row.Cells[StringTable.StringLookup.GetString(2964)].Value = "120";
+                Assert.Equal(StringTable.StringLookup.GetString(14176), Ui.Call(form, "GetBuy1ThresholdText", row));
 
                 // A quote dated after today is refused with a notice.
                 int notices = 0;
@@ -214,6 +227,32 @@ namespace StockReminder.Tests
                     Assert.Null(check(DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), 666));
                 }
                 Assert.Equal(1, notices);
+            });
+        }
+
+        [Fact]
+        public void PullbackAlertSkipsARowWithoutABasePriceAndFiresOnADropUnderIt()
+        {
+            Ui.Run(() =>
+            {
+                FormWithdrawBase form = new FormWithdrawBase();
+                Ui.Find<CheckBox>(form, "chkAlarmOption").Checked = true;
+                Ui.Find<CheckBox>(form, "chkEnableEmail").Checked = false;
+                DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+                foreach (string name in new[] { "DayWithdrawRatio", "WithdrawRatio", "BasePrice2" })
+                    grid.Columns.Add(name, "");
+                foreach (int id in new[] { 220, 538, 712, 14164, 2948 })
+                    grid.Columns.Add(StringTable.StringLookup.GetString(id), "");
+                grid.Rows.Add("18", "10", null, "600000", "name", "17", "time");
+                DataGridViewRow row = grid.Rows[0];
+                ListBox list = Ui.Field<ListBox>(Ui.Field<FormMsg>(form, "messageForm"), "listMsgs");
+
+                Ui.Call(form, "CheckPriceReminder", row);
+                Assert.Equal(0, list.Items.Count);
+                row.Cells["BasePrice2"].Value = "17";
+                Ui.Call(form, "CheckPriceReminder", row);
+                Assert.Equal(1, list.Items.Count);
+                Assert.Contains("跌破回撤价", (string)list.Items[0]);
             });
         }
 
