@@ -8,6 +8,7 @@ using System.Threading;
 using System.IO;
 using System.Net.Mail;
 using System.Net;
+using System.Security.Cryptography;
 
 
 namespace ReminderBase
@@ -46,7 +47,7 @@ namespace ReminderBase
             {
                 smtp = new SmtpClient("smtp.qq.com", 25);
             }
-            smtp.EnableSsl = false;
+            smtp.EnableSsl = true;
             smtp.UseDefaultCredentials = false;
             smtp.Credentials = new NetworkCredential(sender, pass);
             smtp.Timeout = 10000;
@@ -64,6 +65,11 @@ namespace ReminderBase
                 isInitialized = true;
             }
             catch { }
+            finally
+            {
+                msg.Dispose();
+                smtp.Dispose();
+            }
 
         }
         //保存更多配置
@@ -143,7 +149,8 @@ namespace ReminderBase
                 string detail = EnableCheckBoxes[i].Checked + "⊙";
                 detail = detail + cbCarriers[i].Text + "⊙";
                 detail = detail + tbCells[i].Text.Trim() + "⊙";
-                detail = detail + Convert.ToBase64String(Encoding.UTF8.GetBytes(tbPasswds[i].Text)) + "⊙";
+                // The password is kept encrypted for the current user, never as plain text.
+                detail = detail + Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(tbPasswds[i].Text), null, DataProtectionScope.CurrentUser)) + "⊙";
                 detail = detail + cellNoteBoxes[i].Text.Trim();
                 file.WriteLine(detail);
             }
@@ -174,7 +181,15 @@ namespace ReminderBase
                     continue;
                 if (e.Cells[t] is DataGridViewCheckBoxCell)
                 {
-                    e.Cells[t].Value = Convert.ToBoolean(data[index]);
+                    // An unset box is saved as an empty field and comes back unset.
+                    if (data[index].Length == 0)
+                    {
+                        e.Cells[t].Value = null;
+                    }
+                    else
+                    {
+                        e.Cells[t].Value = Convert.ToBoolean(data[index]);
+                    }
                     continue;
                 }
                 e.Cells[t].Value = data[index].Replace(StringTable.StringLookup.uP9DmBRG0F(14874), "⊙");

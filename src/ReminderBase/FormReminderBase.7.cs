@@ -5,6 +5,7 @@ namespace ReminderBase
     using System.Drawing;
     using System.IO;
     using System.Media;
+    using System.Security.Cryptography;
     using System.Text;
     using System.Windows.Forms;
 
@@ -77,7 +78,16 @@ namespace ReminderBase
                     box.Checked = bool.Parse(strArray[0]);
                     box4.Text = strArray[1];
                     box2.Text = strArray[2];
-                    box5.Text = Encoding.UTF8.GetString(Convert.FromBase64String(strArray[3]));
+                    byte[] passwd = Convert.FromBase64String(strArray[3]);
+                    try
+                    {
+                        passwd = ProtectedData.Unprotect(passwd, null, DataProtectionScope.CurrentUser);
+                    }
+                    catch (CryptographicException)
+                    {
+                        // Settings saved before passwords were encrypted hold them only Base64-encoded.
+                    }
+                    box5.Text = Encoding.UTF8.GetString(passwd);
                     box3.Text = strArray[4];
                 }
                 str3 = reader.ReadLine();

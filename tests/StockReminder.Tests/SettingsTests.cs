@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using ReminderBase;
@@ -27,12 +28,14 @@ namespace StockReminder.Tests
                 "True⊙位置⊙15" + StringLookup.GetString(13304) + "⊙9⊙15⊙pay rent",
                 "False⊙日报⊙⊙10⊙15⊙",
                 StringLookup.GetString(13502),
+                // The first password as settings saved it before it was encrypted, the second as now.
                 "True⊙现价 ≤⊙12345⊙" + Convert.ToBase64String(Encoding.UTF8.GetBytes("secret")) + "⊙note",
-                "False⊙⊙⊙⊙",
+                "False⊙⊙⊙" + Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes("hidden"), null, DataProtectionScope.CurrentUser)) + "⊙",
                 "30",
                 "False",
                 "True⊙5⊙沪市A股⊙sh⊙⊙10.50⊙5⊙11.03⊙⊙⊙⊙⊙20⊙⊙",
                 "False⊙⊙未知板块⊙⊙⊙⊙⊙⊙⊙⊙⊙⊙⊙⊙a" + StringLookup.GetString(14874) + "b⊙",
+                "⊙6⊙⊙⊙⊙⊙⊙⊙⊙⊙⊙⊙⊙⊙",
             }, Encoding.UTF8);
             Ui.Run(() =>
             {
@@ -59,13 +62,14 @@ namespace StockReminder.Tests
                 Assert.Equal("现价 ≤", Ui.Find<ComboBox>(form, "cbCarrier2").Text);
                 Assert.Equal("12345", Ui.Find<TextBox>(form, "tbCell1").Text);
                 Assert.Equal("secret", Ui.Find<TextBox>(form, "tbPassword2").Text);
+                Assert.Equal("hidden", Ui.Find<TextBox>(form, "tbPassword4").Text);
                 Assert.Equal("note", Ui.Find<TextBox>(form, "tbPassword3").Text);
                 Assert.False(Ui.Find<CheckBox>(form, "chkRule3").Checked);
                 Assert.Equal(30, Ui.Find<NumericUpDown>(form, "intervalSeconds").Value);
                 Assert.False(Ui.Field<bool>(form, "ShowAgreement"));
 
                 DataGridView grid = Ui.Find<RowMergeView>(form, "rowMergeViewStock");
-                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal(4, grid.Rows.Count);
                 DataGridViewRow row = grid.Rows[0];
                 Assert.Equal(true, row.Cells["NotifyStock"].Value);
                 Assert.Equal("5", row.Cells["Hand"].Value);
@@ -77,6 +81,25 @@ namespace StockReminder.Tests
                 Assert.Equal("", grid.Rows[1].Cells["CatMarketFromCode"].Value);
                 Assert.Equal(false, grid.Rows[1].Cells["NotifyStock"].Value);
                 Assert.Equal("a⊙b", grid.Rows[1].Cells["Buy1ThreholdLb"].Value);
+                // A box saved unset comes back unset.
+                Assert.Null(grid.Rows[2].Cells["NotifyStock"].Value);
+                Assert.Equal("6", grid.Rows[2].Cells["Hand"].Value);
+            });
+        }
+
+        [Fact]
+        public void SaveKeepsMailPasswordsEncrypted()
+        {
+            Ui.Run(() =>
+            {
+                FormStock form = Ui.StartStock();
+                // The row column that SaveConfig asks the stand-in for, so that it gets past the grid.
+                Ui.Find<RowMergeView>(form, "rowMergeViewStock").Columns.Add(StringLookup.GetString(2758), "");
+                Ui.Find<TextBox>(form, "tbPassword2").Text = "secret";
+                Ui.Call(form, "SaveConfig");
+                string saved = File.ReadAllLines(Ui.SettingsFile, Encoding.UTF8)[7].Split('⊙')[3];
+                Assert.NotEqual(Convert.ToBase64String(Encoding.UTF8.GetBytes("secret")), saved);
+                Assert.Equal("secret", Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(saved), null, DataProtectionScope.CurrentUser)));
             });
         }
 
