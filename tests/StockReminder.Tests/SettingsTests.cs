@@ -90,6 +90,7 @@ namespace StockReminder.Tests
         [Fact]
         public void SaveKeepsMailPasswordsEncrypted()
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(Ui.SettingsFile));
             Ui.Run(() =>
             {
                 FormStock form = Ui.StartStock();
