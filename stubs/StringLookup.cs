@@ -8,13 +8,5 @@ namespace StringTable
         {
             return id.ToString();
         }
-
-        /// <summary>
-        /// The same lookup under its other name.
-        /// </summary>
-        public static string uP9DmBRG0F(int id)
-        {
-            return GetString(id);
-        }
     }
 }

@@ -51,7 +51,7 @@ namespace ReminderBase
             dicCellToIndex = new Dictionary<string, int>();
             strCell = "";
             // Template for the step 2 link text, filled with the carrier name in OnCellChanged.
-            strLinkText = StringTable.StringLookup.uP9DmBRG0F(11058);
+            strLinkText = StringTable.StringLookup.GetString(11058);
             strCellName = "";
             strPassword = "";
             strUrl = "";
@@ -148,7 +148,7 @@ namespace ReminderBase
 
             if (strCarrier.Length == 0)
             {
-                MessageBox.Show(StringTable.StringLookup.uP9DmBRG0F(11098));
+                MessageBox.Show(StringTable.StringLookup.GetString(11098));
                 // Return after Close so no panel or text is set up on a closing form.
                 Close();
                 return;
@@ -156,28 +156,28 @@ namespace ReminderBase
 
             // If the carrier matches none of the three, strUrl, strSettingName and the visible
             // guide tabs keep their previous values ("" on first use).
-            if (strCarrier == StringTable.StringLookup.uP9DmBRG0F(11130))
+            if (strCarrier == StringTable.StringLookup.GetString(11130))
             {
-                strUrl = StringTable.StringLookup.uP9DmBRG0F(11138);
-                strSettingName = StringTable.StringLookup.uP9DmBRG0F(11196);
+                strUrl = StringTable.StringLookup.GetString(11138);
+                strSettingName = StringTable.StringLookup.GetString(11196);
                 // A null Parent removes a page from tabGuides, so only the selected carrier's
                 // guide is shown.
                 tabPageCarrier1.Parent = tabGuides;
                 tabPageCarrier3.Parent = null;
                 tabPageCarrier2.Parent = null;
             }
-            else if (strCarrier == StringTable.StringLookup.uP9DmBRG0F(11210))
+            else if (strCarrier == StringTable.StringLookup.GetString(11210))
             {
-                strUrl = StringTable.StringLookup.uP9DmBRG0F(11218);
-                strSettingName = StringTable.StringLookup.uP9DmBRG0F(11264);
+                strUrl = StringTable.StringLookup.GetString(11218);
+                strSettingName = StringTable.StringLookup.GetString(11264);
                 tabPageCarrier1.Parent = null;
                 tabPageCarrier3.Parent = null;
                 tabPageCarrier2.Parent = tabGuides;
             }
-            else if (strCarrier == StringTable.StringLookup.uP9DmBRG0F(11278))
+            else if (strCarrier == StringTable.StringLookup.GetString(11278))
             {
-                strUrl = StringTable.StringLookup.uP9DmBRG0F(11286);
-                strSettingName = StringTable.StringLookup.uP9DmBRG0F(11360);
+                strUrl = StringTable.StringLookup.GetString(11286);
+                strSettingName = StringTable.StringLookup.GetString(11360);
                 tabPageCarrier1.Parent = null;
                 tabPageCarrier3.Parent = tabGuides;
                 tabPageCarrier2.Parent = null;
@@ -186,9 +186,9 @@ namespace ReminderBase
             // Works from the stored template, not the current link text, because after one
             // replacement the part matching string 11374 is gone and a second carrier couldn't be
             // filled in.
-            linkStep2.Text = strLinkText.Replace(StringTable.StringLookup.uP9DmBRG0F(11374), strCarrier);
+            linkStep2.Text = strLinkText.Replace(StringTable.StringLookup.GetString(11374), strCarrier);
             panelStep1.Visible = true;
-            lblStep1Question.Text = strCellName + StringTable.StringLookup.uP9DmBRG0F(11382) + strCarrier + StringTable.StringLookup.uP9DmBRG0F(11388);
+            lblStep1Question.Text = strCellName + StringTable.StringLookup.GetString(11382) + strCarrier + StringTable.StringLookup.GetString(11388);
         }
 
         /// <summary>
@@ -208,16 +208,16 @@ namespace ReminderBase
                 // the user which setting to use for the carrier.
                 if (strPassword.Length > 0)
                 {
-                    text = StringTable.StringLookup.uP9DmBRG0F(11400);
-                    text = text + strCellName + StringTable.StringLookup.uP9DmBRG0F(11450);
-                    text = text + strPassword + StringTable.StringLookup.uP9DmBRG0F(11450);
+                    text = StringTable.StringLookup.GetString(11400);
+                    text = text + strCellName + StringTable.StringLookup.GetString(11450);
+                    text = text + strPassword + StringTable.StringLookup.GetString(11450);
                 }
                 else
                 {
-                    text = StringTable.StringLookup.uP9DmBRG0F(11458);
-                    text = text + StringTable.StringLookup.uP9DmBRG0F(11508);
-                    text = text + StringTable.StringLookup.uP9DmBRG0F(11558);
-                    text = string.Concat(new string[] { text, StringTable.StringLookup.uP9DmBRG0F(11606), strCarrier, StringTable.StringLookup.uP9DmBRG0F(11628), strSettingName, StringTable.StringLookup.uP9DmBRG0F(11640) });
+                    text = StringTable.StringLookup.GetString(11458);
+                    text = text + StringTable.StringLookup.GetString(11508);
+                    text = text + StringTable.StringLookup.GetString(11558);
+                    text = string.Concat(new string[] { text, StringTable.StringLookup.GetString(11606), strCarrier, StringTable.StringLookup.GetString(11628), strSettingName, StringTable.StringLookup.GetString(11640) });
                 }
                 lblStep2Hint.Text = text;
                 panelStep2.Visible = true;
@@ -226,7 +226,7 @@ namespace ReminderBase
             if (rbStep1No.Checked)
             {
                 panelStep2.Visible = false;
-                MessageBox.Show(StringTable.StringLookup.uP9DmBRG0F(11646));
+                MessageBox.Show(StringTable.StringLookup.GetString(11646));
                 Close();
             }
         }
@@ -247,7 +247,7 @@ namespace ReminderBase
             if (rbStep2No.Checked)
             {
                 panelStep3.Visible = false;
-                MessageBox.Show(string.Concat(new string[] { StringTable.StringLookup.uP9DmBRG0F(11684), strCarrier, StringTable.StringLookup.uP9DmBRG0F(11748), strSettingName, StringTable.StringLookup.uP9DmBRG0F(11762) }));
+                MessageBox.Show(string.Concat(new string[] { StringTable.StringLookup.GetString(11684), strCarrier, StringTable.StringLookup.GetString(11748), strSettingName, StringTable.StringLookup.GetString(11762) }));
                 Close();
             }
         }
@@ -264,11 +264,11 @@ namespace ReminderBase
             // second message and closes.
             if (rbStep3Yes.Checked)
             {
-                MessageBox.Show(StringTable.StringLookup.uP9DmBRG0F(11772));
+                MessageBox.Show(StringTable.StringLookup.GetString(11772));
                 Close();
                 return;
             }
-            MessageBox.Show(StringTable.StringLookup.uP9DmBRG0F(11802));
+            MessageBox.Show(StringTable.StringLookup.GetString(11802));
             Close();
         }
 
@@ -355,17 +355,17 @@ namespace ReminderBase
             // 
             this.lblCell.AutoSize = true;
             this.lblCell.Location = new System.Drawing.Point(30, 38);
-            this.lblCell.Name = StringTable.StringLookup.uP9DmBRG0F(4834);
+            this.lblCell.Name = StringTable.StringLookup.GetString(4834);
             this.lblCell.Size = new System.Drawing.Size(151, 13);
             this.lblCell.TabIndex = 0;
-            this.lblCell.Text = StringTable.StringLookup.uP9DmBRG0F(11938);
+            this.lblCell.Text = StringTable.StringLookup.GetString(11938);
             // 
             // cbCells
             // 
             this.cbCells.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbCells.FormattingEnabled = true;
             this.cbCells.Location = new System.Drawing.Point(197, 35);
-            this.cbCells.Name = StringTable.StringLookup.uP9DmBRG0F(11966);
+            this.cbCells.Name = StringTable.StringLookup.GetString(11966);
             this.cbCells.Size = new System.Drawing.Size(159, 21);
             this.cbCells.TabIndex = 1;
             this.cbCells.SelectedIndexChanged += new System.EventHandler(this.OnCellChanged);
@@ -378,7 +378,7 @@ namespace ReminderBase
             this.panelStep1.Controls.Add(this.rbStep1Yes);
             this.panelStep1.Controls.Add(this.lblStep1Question);
             this.panelStep1.Location = new System.Drawing.Point(33, 75);
-            this.panelStep1.Name = StringTable.StringLookup.uP9DmBRG0F(11994);
+            this.panelStep1.Name = StringTable.StringLookup.GetString(11994);
             this.panelStep1.Size = new System.Drawing.Size(356, 49);
             this.panelStep1.TabIndex = 0;
             // 
@@ -387,11 +387,11 @@ namespace ReminderBase
             this.rbStep1None.AutoSize = true;
             this.rbStep1None.Checked = true;
             this.rbStep1None.Location = new System.Drawing.Point(171, 17);
-            this.rbStep1None.Name = StringTable.StringLookup.uP9DmBRG0F(12022);
+            this.rbStep1None.Name = StringTable.StringLookup.GetString(12022);
             this.rbStep1None.Size = new System.Drawing.Size(85, 17);
             this.rbStep1None.TabIndex = 2;
             this.rbStep1None.TabStop = true;
-            this.rbStep1None.Text = StringTable.StringLookup.uP9DmBRG0F(12070);
+            this.rbStep1None.Text = StringTable.StringLookup.GetString(12070);
             this.rbStep1None.UseVisualStyleBackColor = true;
             this.rbStep1None.Visible = false;
             // 
@@ -399,10 +399,10 @@ namespace ReminderBase
             // 
             this.rbStep1No.AutoSize = true;
             this.rbStep1No.Location = new System.Drawing.Point(305, 17);
-            this.rbStep1No.Name = StringTable.StringLookup.uP9DmBRG0F(12098);
+            this.rbStep1No.Name = StringTable.StringLookup.GetString(12098);
             this.rbStep1No.Size = new System.Drawing.Size(37, 17);
             this.rbStep1No.TabIndex = 1;
-            this.rbStep1No.Text = StringTable.StringLookup.uP9DmBRG0F(12142);
+            this.rbStep1No.Text = StringTable.StringLookup.GetString(12142);
             this.rbStep1No.UseVisualStyleBackColor = true;
             this.rbStep1No.CheckedChanged += new System.EventHandler(this.OnStep1Changed);
             // 
@@ -410,10 +410,10 @@ namespace ReminderBase
             // 
             this.rbStep1Yes.AutoSize = true;
             this.rbStep1Yes.Location = new System.Drawing.Point(262, 17);
-            this.rbStep1Yes.Name = StringTable.StringLookup.uP9DmBRG0F(12148);
+            this.rbStep1Yes.Name = StringTable.StringLookup.GetString(12148);
             this.rbStep1Yes.Size = new System.Drawing.Size(37, 17);
             this.rbStep1Yes.TabIndex = 1;
-            this.rbStep1Yes.Text = StringTable.StringLookup.uP9DmBRG0F(11382);
+            this.rbStep1Yes.Text = StringTable.StringLookup.GetString(11382);
             this.rbStep1Yes.UseVisualStyleBackColor = true;
             this.rbStep1Yes.CheckedChanged += new System.EventHandler(this.OnStep1Changed);
             // 
@@ -421,10 +421,10 @@ namespace ReminderBase
             // 
             this.lblStep1Question.AutoSize = true;
             this.lblStep1Question.Location = new System.Drawing.Point(17, 17);
-            this.lblStep1Question.Name = StringTable.StringLookup.uP9DmBRG0F(12194);
+            this.lblStep1Question.Name = StringTable.StringLookup.GetString(12194);
             this.lblStep1Question.Size = new System.Drawing.Size(35, 13);
             this.lblStep1Question.TabIndex = 0;
-            this.lblStep1Question.Text = StringTable.StringLookup.uP9DmBRG0F(4890);
+            this.lblStep1Question.Text = StringTable.StringLookup.GetString(4890);
             // 
             // panelStep2
             // 
@@ -436,7 +436,7 @@ namespace ReminderBase
             this.panelStep2.Controls.Add(this.rbStep2No);
             this.panelStep2.Controls.Add(this.rbStep2Yes);
             this.panelStep2.Location = new System.Drawing.Point(468, 12);
-            this.panelStep2.Name = StringTable.StringLookup.uP9DmBRG0F(12222);
+            this.panelStep2.Name = StringTable.StringLookup.GetString(12222);
             this.panelStep2.Size = new System.Drawing.Size(356, 112);
             this.panelStep2.TabIndex = 0;
             // 
@@ -445,51 +445,51 @@ namespace ReminderBase
             this.rbStep2None.AutoSize = true;
             this.rbStep2None.Checked = true;
             this.rbStep2None.Location = new System.Drawing.Point(220, 62);
-            this.rbStep2None.Name = StringTable.StringLookup.uP9DmBRG0F(12246);
+            this.rbStep2None.Name = StringTable.StringLookup.GetString(12246);
             this.rbStep2None.Size = new System.Drawing.Size(85, 17);
             this.rbStep2None.TabIndex = 2;
             this.rbStep2None.TabStop = true;
-            this.rbStep2None.Text = StringTable.StringLookup.uP9DmBRG0F(12070);
+            this.rbStep2None.Text = StringTable.StringLookup.GetString(12070);
             this.rbStep2None.UseVisualStyleBackColor = true;
             this.rbStep2None.Visible = false;
             // 
             // lblStep2Hint
             // 
             this.lblStep2Hint.Location = new System.Drawing.Point(17, 34);
-            this.lblStep2Hint.Name = StringTable.StringLookup.uP9DmBRG0F(12290);
+            this.lblStep2Hint.Name = StringTable.StringLookup.GetString(12290);
             this.lblStep2Hint.Size = new System.Drawing.Size(325, 50);
             this.lblStep2Hint.TabIndex = 3;
-            this.lblStep2Hint.Text = StringTable.StringLookup.uP9DmBRG0F(4890);
+            this.lblStep2Hint.Text = StringTable.StringLookup.GetString(4890);
             // 
             // linkStep2
             // 
             this.linkStep2.AutoSize = true;
             this.linkStep2.Location = new System.Drawing.Point(17, 10);
-            this.linkStep2.Name = StringTable.StringLookup.uP9DmBRG0F(12324);
+            this.linkStep2.Name = StringTable.StringLookup.GetString(12324);
             this.linkStep2.Size = new System.Drawing.Size(213, 13);
             this.linkStep2.TabIndex = 2;
             this.linkStep2.TabStop = true;
-            this.linkStep2.Text = StringTable.StringLookup.uP9DmBRG0F(11058);
+            this.linkStep2.Text = StringTable.StringLookup.GetString(11058);
             this.linkStep2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnLinkClicked);
             // 
             // lblStep2Question
             // 
             this.lblStep2Question.AutoSize = true;
             this.lblStep2Question.Location = new System.Drawing.Point(17, 91);
-            this.lblStep2Question.Name = StringTable.StringLookup.uP9DmBRG0F(4890);
+            this.lblStep2Question.Name = StringTable.StringLookup.GetString(4890);
             this.lblStep2Question.Size = new System.Drawing.Size(91, 13);
             this.lblStep2Question.TabIndex = 0;
-            this.lblStep2Question.Text = StringTable.StringLookup.uP9DmBRG0F(12356);
+            this.lblStep2Question.Text = StringTable.StringLookup.GetString(12356);
             // 
             // rbStep2No
             // 
             this.rbStep2No.AutoSize = true;
             this.rbStep2No.Location = new System.Drawing.Point(238, 91);
-            this.rbStep2No.Name = StringTable.StringLookup.uP9DmBRG0F(12374);
+            this.rbStep2No.Name = StringTable.StringLookup.GetString(12374);
             this.rbStep2No.Size = new System.Drawing.Size(37, 17);
             this.rbStep2No.TabIndex = 1;
             this.rbStep2No.TabStop = true;
-            this.rbStep2No.Text = StringTable.StringLookup.uP9DmBRG0F(12142);
+            this.rbStep2No.Text = StringTable.StringLookup.GetString(12142);
             this.rbStep2No.UseVisualStyleBackColor = true;
             this.rbStep2No.CheckedChanged += new System.EventHandler(this.OnStep2Changed);
             // 
@@ -497,11 +497,11 @@ namespace ReminderBase
             // 
             this.rbStep2Yes.AutoSize = true;
             this.rbStep2Yes.Location = new System.Drawing.Point(160, 91);
-            this.rbStep2Yes.Name = StringTable.StringLookup.uP9DmBRG0F(12414);
+            this.rbStep2Yes.Name = StringTable.StringLookup.GetString(12414);
             this.rbStep2Yes.Size = new System.Drawing.Size(37, 17);
             this.rbStep2Yes.TabIndex = 1;
             this.rbStep2Yes.TabStop = true;
-            this.rbStep2Yes.Text = StringTable.StringLookup.uP9DmBRG0F(11382);
+            this.rbStep2Yes.Text = StringTable.StringLookup.GetString(11382);
             this.rbStep2Yes.UseVisualStyleBackColor = true;
             this.rbStep2Yes.CheckedChanged += new System.EventHandler(this.OnStep2Changed);
             // 
@@ -514,7 +514,7 @@ namespace ReminderBase
             this.panelStep3.Controls.Add(this.tabGuides);
             this.panelStep3.Controls.Add(this.lblStep3Tip);
             this.panelStep3.Location = new System.Drawing.Point(12, 151);
-            this.panelStep3.Name = StringTable.StringLookup.uP9DmBRG0F(12456);
+            this.panelStep3.Name = StringTable.StringLookup.GetString(12456);
             this.panelStep3.Size = new System.Drawing.Size(870, 383);
             this.panelStep3.TabIndex = 0;
             // 
@@ -522,11 +522,11 @@ namespace ReminderBase
             // 
             this.rbStep3No.AutoSize = true;
             this.rbStep3No.Location = new System.Drawing.Point(306, 350);
-            this.rbStep3No.Name = StringTable.StringLookup.uP9DmBRG0F(12476);
+            this.rbStep3No.Name = StringTable.StringLookup.GetString(12476);
             this.rbStep3No.Size = new System.Drawing.Size(37, 17);
             this.rbStep3No.TabIndex = 5;
             this.rbStep3No.TabStop = true;
-            this.rbStep3No.Text = StringTable.StringLookup.uP9DmBRG0F(12142);
+            this.rbStep3No.Text = StringTable.StringLookup.GetString(12142);
             this.rbStep3No.UseVisualStyleBackColor = true;
             this.rbStep3No.CheckedChanged += new System.EventHandler(this.OnStep3Changed);
             // 
@@ -534,11 +534,11 @@ namespace ReminderBase
             // 
             this.rbStep3Yes.AutoSize = true;
             this.rbStep3Yes.Location = new System.Drawing.Point(226, 350);
-            this.rbStep3Yes.Name = StringTable.StringLookup.uP9DmBRG0F(12528);
+            this.rbStep3Yes.Name = StringTable.StringLookup.GetString(12528);
             this.rbStep3Yes.Size = new System.Drawing.Size(37, 17);
             this.rbStep3Yes.TabIndex = 5;
             this.rbStep3Yes.TabStop = true;
-            this.rbStep3Yes.Text = StringTable.StringLookup.uP9DmBRG0F(11382);
+            this.rbStep3Yes.Text = StringTable.StringLookup.GetString(11382);
             this.rbStep3Yes.UseVisualStyleBackColor = true;
             this.rbStep3Yes.CheckedChanged += new System.EventHandler(this.OnStep3Changed);
             // 
@@ -546,10 +546,10 @@ namespace ReminderBase
             // 
             this.lblStep3Question.AutoSize = true;
             this.lblStep3Question.Location = new System.Drawing.Point(77, 352);
-            this.lblStep3Question.Name = StringTable.StringLookup.uP9DmBRG0F(5076);
+            this.lblStep3Question.Name = StringTable.StringLookup.GetString(5076);
             this.lblStep3Question.Size = new System.Drawing.Size(91, 13);
             this.lblStep3Question.TabIndex = 4;
-            this.lblStep3Question.Text = StringTable.StringLookup.uP9DmBRG0F(12574);
+            this.lblStep3Question.Text = StringTable.StringLookup.GetString(12574);
             // 
             // tabGuides
             // 
@@ -557,7 +557,7 @@ namespace ReminderBase
             this.tabGuides.Controls.Add(this.tabPageCarrier1);
             this.tabGuides.Controls.Add(this.tabPageCarrier3);
             this.tabGuides.Location = new System.Drawing.Point(3, 35);
-            this.tabGuides.Name = StringTable.StringLookup.uP9DmBRG0F(12592);
+            this.tabGuides.Name = StringTable.StringLookup.GetString(12592);
             this.tabGuides.SelectedIndex = 0;
             this.tabGuides.Size = new System.Drawing.Size(862, 303);
             this.tabGuides.TabIndex = 1;
@@ -566,11 +566,11 @@ namespace ReminderBase
             // 
             this.tabPageCarrier2.Controls.Add(this.panelCarrier2);
             this.tabPageCarrier2.Location = new System.Drawing.Point(4, 22);
-            this.tabPageCarrier2.Name = StringTable.StringLookup.uP9DmBRG0F(12618);
+            this.tabPageCarrier2.Name = StringTable.StringLookup.GetString(12618);
             this.tabPageCarrier2.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageCarrier2.Size = new System.Drawing.Size(854, 277);
             this.tabPageCarrier2.TabIndex = 0;
-            this.tabPageCarrier2.Text = StringTable.StringLookup.uP9DmBRG0F(11210);
+            this.tabPageCarrier2.Text = StringTable.StringLookup.GetString(11210);
             this.tabPageCarrier2.UseVisualStyleBackColor = true;
             // 
             // panelCarrier2
@@ -580,15 +580,15 @@ namespace ReminderBase
             this.panelCarrier2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelCarrier2.Location = new System.Drawing.Point(3, 3);
             this.panelCarrier2.Margin = new System.Windows.Forms.Padding(0);
-            this.panelCarrier2.Name = StringTable.StringLookup.uP9DmBRG0F(12640);
+            this.panelCarrier2.Name = StringTable.StringLookup.GetString(12640);
             this.panelCarrier2.Size = new System.Drawing.Size(848, 271);
             this.panelCarrier2.TabIndex = 0;
             // 
             // pbCarrier2
             // 
-            this.pbCarrier2.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.StringLookup.uP9DmBRG0F(12656))));
+            this.pbCarrier2.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.StringLookup.GetString(12656))));
             this.pbCarrier2.Location = new System.Drawing.Point(10, 3);
-            this.pbCarrier2.Name = StringTable.StringLookup.uP9DmBRG0F(4764);
+            this.pbCarrier2.Name = StringTable.StringLookup.GetString(4764);
             this.pbCarrier2.Size = new System.Drawing.Size(804, 959);
             this.pbCarrier2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.pbCarrier2.TabIndex = 0;
@@ -598,11 +598,11 @@ namespace ReminderBase
             // 
             this.tabPageCarrier1.Controls.Add(this.panelCarrier1);
             this.tabPageCarrier1.Location = new System.Drawing.Point(4, 22);
-            this.tabPageCarrier1.Name = StringTable.StringLookup.uP9DmBRG0F(12694);
+            this.tabPageCarrier1.Name = StringTable.StringLookup.GetString(12694);
             this.tabPageCarrier1.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageCarrier1.Size = new System.Drawing.Size(854, 277);
             this.tabPageCarrier1.TabIndex = 1;
-            this.tabPageCarrier1.Text = StringTable.StringLookup.uP9DmBRG0F(11130);
+            this.tabPageCarrier1.Text = StringTable.StringLookup.GetString(11130);
             this.tabPageCarrier1.UseVisualStyleBackColor = true;
             // 
             // panelCarrier1
@@ -612,15 +612,15 @@ namespace ReminderBase
             this.panelCarrier1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelCarrier1.Location = new System.Drawing.Point(3, 3);
             this.panelCarrier1.Margin = new System.Windows.Forms.Padding(0);
-            this.panelCarrier1.Name = StringTable.StringLookup.uP9DmBRG0F(12716);
+            this.panelCarrier1.Name = StringTable.StringLookup.GetString(12716);
             this.panelCarrier1.Size = new System.Drawing.Size(848, 271);
             this.panelCarrier1.TabIndex = 0;
             // 
             // pbCarrier1
             // 
-            this.pbCarrier1.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.StringLookup.uP9DmBRG0F(12732))));
+            this.pbCarrier1.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.StringLookup.GetString(12732))));
             this.pbCarrier1.Location = new System.Drawing.Point(0, 0);
-            this.pbCarrier1.Name = StringTable.StringLookup.uP9DmBRG0F(12770);
+            this.pbCarrier1.Name = StringTable.StringLookup.GetString(12770);
             this.pbCarrier1.Size = new System.Drawing.Size(777, 512);
             this.pbCarrier1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.pbCarrier1.TabIndex = 0;
@@ -630,11 +630,11 @@ namespace ReminderBase
             // 
             this.tabPageCarrier3.Controls.Add(this.panelCarrier3);
             this.tabPageCarrier3.Location = new System.Drawing.Point(4, 22);
-            this.tabPageCarrier3.Name = StringTable.StringLookup.uP9DmBRG0F(12796);
+            this.tabPageCarrier3.Name = StringTable.StringLookup.GetString(12796);
             this.tabPageCarrier3.Padding = new System.Windows.Forms.Padding(3);
             this.tabPageCarrier3.Size = new System.Drawing.Size(854, 277);
             this.tabPageCarrier3.TabIndex = 2;
-            this.tabPageCarrier3.Text = StringTable.StringLookup.uP9DmBRG0F(11278);
+            this.tabPageCarrier3.Text = StringTable.StringLookup.GetString(11278);
             this.tabPageCarrier3.UseVisualStyleBackColor = true;
             // 
             // panelCarrier3
@@ -644,15 +644,15 @@ namespace ReminderBase
             this.panelCarrier3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelCarrier3.Location = new System.Drawing.Point(3, 3);
             this.panelCarrier3.Margin = new System.Windows.Forms.Padding(0);
-            this.panelCarrier3.Name = StringTable.StringLookup.uP9DmBRG0F(12818);
+            this.panelCarrier3.Name = StringTable.StringLookup.GetString(12818);
             this.panelCarrier3.Size = new System.Drawing.Size(848, 271);
             this.panelCarrier3.TabIndex = 0;
             // 
             // pbCarrier3
             // 
-            this.pbCarrier3.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.StringLookup.uP9DmBRG0F(12834))));
+            this.pbCarrier3.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.StringLookup.GetString(12834))));
             this.pbCarrier3.Location = new System.Drawing.Point(3, 3);
-            this.pbCarrier3.Name = StringTable.StringLookup.uP9DmBRG0F(12872);
+            this.pbCarrier3.Name = StringTable.StringLookup.GetString(12872);
             this.pbCarrier3.Size = new System.Drawing.Size(819, 390);
             this.pbCarrier3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.pbCarrier3.TabIndex = 0;
@@ -662,10 +662,10 @@ namespace ReminderBase
             // 
             this.lblStep3Tip.AutoSize = true;
             this.lblStep3Tip.Location = new System.Drawing.Point(14, 7);
-            this.lblStep3Tip.Name = StringTable.StringLookup.uP9DmBRG0F(5004);
+            this.lblStep3Tip.Name = StringTable.StringLookup.GetString(5004);
             this.lblStep3Tip.Size = new System.Drawing.Size(139, 13);
             this.lblStep3Tip.TabIndex = 0;
-            this.lblStep3Tip.Text = StringTable.StringLookup.uP9DmBRG0F(12898);
+            this.lblStep3Tip.Text = StringTable.StringLookup.GetString(12898);
             // 
             // FormCellHelp
             // 
@@ -676,9 +676,9 @@ namespace ReminderBase
             this.Controls.Add(this.panelStep1);
             this.Controls.Add(this.cbCells);
             this.Controls.Add(this.lblCell);
-            this.Name = StringTable.StringLookup.uP9DmBRG0F(12924);
+            this.Name = StringTable.StringLookup.GetString(12924);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = StringTable.StringLookup.uP9DmBRG0F(12952);
+            this.Text = StringTable.StringLookup.GetString(12952);
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.panelStep1.ResumeLayout(false);
             this.panelStep1.PerformLayout();

@@ -77,40 +77,40 @@ namespace ReminderBase
             this.radioButtonMaxOption.AutoSize = true;
             this.radioButtonMaxOption.Checked = true;
             this.radioButtonMaxOption.Location = new System.Drawing.Point(166, 22);
-            this.radioButtonMaxOption.Name = StringTable.StringLookup.uP9DmBRG0F(12960);
+            this.radioButtonMaxOption.Name = StringTable.StringLookup.GetString(12960);
             this.radioButtonMaxOption.Size = new System.Drawing.Size(145, 17);
             this.radioButtonMaxOption.TabIndex = 0;
             this.radioButtonMaxOption.TabStop = true;
-            this.radioButtonMaxOption.Text = StringTable.StringLookup.uP9DmBRG0F(13008);
+            this.radioButtonMaxOption.Text = StringTable.StringLookup.GetString(13008);
             this.radioButtonMaxOption.UseVisualStyleBackColor = true;
             // 
             // radioButtonNormal
             // 
             this.radioButtonNormal.AutoSize = true;
             this.radioButtonNormal.Location = new System.Drawing.Point(35, 22);
-            this.radioButtonNormal.Name = StringTable.StringLookup.uP9DmBRG0F(13032);
+            this.radioButtonNormal.Name = StringTable.StringLookup.GetString(13032);
             this.radioButtonNormal.Size = new System.Drawing.Size(109, 17);
             this.radioButtonNormal.TabIndex = 0;
-            this.radioButtonNormal.Text = StringTable.StringLookup.uP9DmBRG0F(13070);
+            this.radioButtonNormal.Text = StringTable.StringLookup.GetString(13070);
             this.radioButtonNormal.UseVisualStyleBackColor = true;
             // 
             // checkBoxRememberMinOption
             // 
             this.checkBoxRememberMinOption.AutoSize = true;
             this.checkBoxRememberMinOption.Location = new System.Drawing.Point(12, 61);
-            this.checkBoxRememberMinOption.Name = StringTable.StringLookup.uP9DmBRG0F(13088);
+            this.checkBoxRememberMinOption.Name = StringTable.StringLookup.GetString(13088);
             this.checkBoxRememberMinOption.Size = new System.Drawing.Size(74, 17);
             this.checkBoxRememberMinOption.TabIndex = 1;
-            this.checkBoxRememberMinOption.Text = StringTable.StringLookup.uP9DmBRG0F(13130);
+            this.checkBoxRememberMinOption.Text = StringTable.StringLookup.GetString(13130);
             this.checkBoxRememberMinOption.UseVisualStyleBackColor = true;
             // 
             // buttonOk
             // 
             this.buttonOk.Location = new System.Drawing.Point(139, 63);
-            this.buttonOk.Name = StringTable.StringLookup.uP9DmBRG0F(13142);
+            this.buttonOk.Name = StringTable.StringLookup.GetString(13142);
             this.buttonOk.Size = new System.Drawing.Size(75, 23);
             this.buttonOk.TabIndex = 2;
-            this.buttonOk.Text = StringTable.StringLookup.uP9DmBRG0F(13162);
+            this.buttonOk.Text = StringTable.StringLookup.GetString(13162);
             this.buttonOk.UseVisualStyleBackColor = true;
             this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
@@ -123,9 +123,9 @@ namespace ReminderBase
             this.Controls.Add(this.checkBoxRememberMinOption);
             this.Controls.Add(this.radioButtonNormal);
             this.Controls.Add(this.radioButtonMaxOption);
-            this.Name = StringTable.StringLookup.uP9DmBRG0F(13170);
+            this.Name = StringTable.StringLookup.GetString(13170);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = StringTable.StringLookup.uP9DmBRG0F(13200);
+            this.Text = StringTable.StringLookup.GetString(13200);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -99,13 +99,13 @@ namespace ReminderBase
                         return;
                     }
                 }
-                if (cb2.Text.Length == 0 && ck.Checked && cinf.perwhat != StringLookup.uP9DmBRG0F(13214))
+                if (cb2.Text.Length == 0 && ck.Checked && cinf.perwhat != StringLookup.GetString(13214))
                 {
                     MessageBox.Show("行β<" + cnt + "> 忘记选择频率");
                     return;
                 }
                 // Daily reports leave freq unset, matching their hidden frequency box.
-                if (cinf.perwhat != StringLookup.uP9DmBRG0F(13214))
+                if (cinf.perwhat != StringLookup.GetString(13214))
                 {
                     cinf.freq = cb2.Text;
                 }
@@ -156,7 +156,7 @@ namespace ReminderBase
                 return;
             }
             var combofreq = tableLayoutPanel1.Controls[col * tableLayoutPanel1.ColumnCount + 2] as ComboBox;
-            if (combopwhat.Text == StringLookup.uP9DmBRG0F(13214))
+            if (combopwhat.Text == StringLookup.GetString(13214))
             {
                 combofreq.Visible = false;
                 return;
@@ -164,7 +164,7 @@ namespace ReminderBase
             combofreq.Visible = true;
             // Changing the type discards any frequency picked before.
             combofreq.Items.Clear();
-            if (combopwhat.Text == StringLookup.uP9DmBRG0F(13222))
+            if (combopwhat.Text == StringLookup.GetString(13222))
             {
                 // Weekday choices run from 1 to 7.
                 for (int day = 1; day < 8; day++)
@@ -197,8 +197,8 @@ namespace ReminderBase
                 tableLayoutPanel1.Controls.Add(combopwhat, 1, r);
                 combopwhat.SelectedValueChanged += ComboBox_SelectedValueChanged;
                 combopwhat.DropDownStyle = ComboBoxStyle.DropDownList;
-                combopwhat.Items.Add(StringLookup.uP9DmBRG0F(13214));
-                combopwhat.Items.Add(StringLookup.uP9DmBRG0F(13222));
+                combopwhat.Items.Add(StringLookup.GetString(13214));
+                combopwhat.Items.Add(StringLookup.GetString(13222));
                 combopwhat.Items.Add("位置");
                 var combofreq = new ComboBox();
                 tableLayoutPanel1.Controls.Add(combofreq, 2, r);

@@ -22,7 +22,7 @@ namespace ReminderBase
                 // the minute passes, so the next day can fire again.
                 if (panelClock.Tag == null)
                 {
-                    panelClock.Tag = StringTable.StringLookup.uP9DmBRG0F(15312);
+                    panelClock.Tag = StringTable.StringLookup.GetString(15312);
                     SendReminder(messageTextBox.Text + "。现在是: " + delayUpDown.Value + " 时 " + minuteUpDown.Value + "分");
                 }
             }
@@ -86,9 +86,9 @@ namespace ReminderBase
                 }
                 string freq = info.freq;
                 DateTime time;
-                if (info.perwhat != StringTable.StringLookup.uP9DmBRG0F(13214))
+                if (info.perwhat != StringTable.StringLookup.GetString(13214))
                 {
-                    if (info.perwhat == StringTable.StringLookup.uP9DmBRG0F(13222))
+                    if (info.perwhat == StringTable.StringLookup.GetString(13222))
                     {
                         // Weekly: the digit at index 1 of freq is the weekday, and % 7 turns 7
                         // into 0 to match DayOfWeek.Sunday. For example 7 % 7 = 0 is Sunday and 1
@@ -139,7 +139,7 @@ namespace ReminderBase
         private void OnAboutClick(object sender, EventArgs e)
         {
             SaveConfig();
-            ShowMessage(StringTable.StringLookup.uP9DmBRG0F(15338), StringTable.StringLookup.uP9DmBRG0F(15398));
+            ShowMessage(StringTable.StringLookup.GetString(15338), StringTable.StringLookup.GetString(15398));
         }
 
         private void OnStartupChanged(object sender, EventArgs e)
@@ -181,12 +181,12 @@ namespace ReminderBase
                 blinkTimer.Enabled = true;
                 return;
             }
-            lblWarningInterval.Text = StringTable.StringLookup.uP9DmBRG0F(15410);
-            btnIntervalUp.Text = StringTable.StringLookup.uP9DmBRG0F(15432);
+            lblWarningInterval.Text = StringTable.StringLookup.GetString(15410);
+            btnIntervalUp.Text = StringTable.StringLookup.GetString(15432);
             blinkTimer.Enabled = false;
-            string text = StringTable.StringLookup.uP9DmBRG0F(15444) + reason + DateTime.Now.ToString(StringTable.StringLookup.uP9DmBRG0F(15468));
+            string text = StringTable.StringLookup.GetString(15444) + reason + DateTime.Now.ToString(StringTable.StringLookup.GetString(15468));
             SendSelfMessage(wxApi, text);
-            InvokeAddMessage(messageForm, StringTable.StringLookup.uP9DmBRG0F(15480), text);
+            InvokeAddMessage(messageForm, StringTable.StringLookup.GetString(15480), text);
             messageForm.Show();
             ProcessEvents();
         }
@@ -205,15 +205,15 @@ namespace ReminderBase
             form.ShowDialog();
             if (IsWxLogined(wxApi))
             {
-                lblWarningInterval.Text = StringTable.StringLookup.uP9DmBRG0F(15502) + GetWxNickname(wxApi) + StringTable.StringLookup.uP9DmBRG0F(248);
-                btnIntervalUp.Text = StringTable.StringLookup.uP9DmBRG0F(15518);
+                lblWarningInterval.Text = StringTable.StringLookup.GetString(15502) + GetWxNickname(wxApi) + StringTable.StringLookup.GetString(248);
+                btnIntervalUp.Text = StringTable.StringLookup.GetString(15518);
                 SubscribeDogWatching(wxApi, new Brarafen.WxApi.DogWatchingEventHandler(OnWxStatusChanged));
                 blinkTimer.Enabled = true;
             }
             else
             {
-                lblWarningInterval.Text = StringTable.StringLookup.uP9DmBRG0F(15410);
-                btnIntervalUp.Text = StringTable.StringLookup.uP9DmBRG0F(15432);
+                lblWarningInterval.Text = StringTable.StringLookup.GetString(15410);
+                btnIntervalUp.Text = StringTable.StringLookup.GetString(15432);
                 blinkTimer.Enabled = false;
             }
         }
@@ -222,12 +222,12 @@ namespace ReminderBase
         {
             if (IsWxLoggedIn())
             {
-                ShowMessageOnly(StringTable.StringLookup.uP9DmBRG0F(15534));
+                ShowMessageOnly(StringTable.StringLookup.GetString(15534));
                 return;
             }
-            string text = StringTable.StringLookup.uP9DmBRG0F(15562) + DateTime.Now.ToString(StringTable.StringLookup.uP9DmBRG0F(15468));
+            string text = StringTable.StringLookup.GetString(15562) + DateTime.Now.ToString(StringTable.StringLookup.GetString(15468));
             SendSelfMessage(wxApi, text);
-            ShowMessageOnly(StringTable.StringLookup.uP9DmBRG0F(15576) + text);
+            ShowMessageOnly(StringTable.StringLookup.GetString(15576) + text);
         }
 
         private void OnWxRefreshClick(object sender, EventArgs e)

@@ -6,13 +6,13 @@ namespace ReminderBase
     {
         private string GetReminderMessage(DataGridViewRow e)
         {
-            string priceColumn = StringTable.StringLookup.uP9DmBRG0F(712);
-            string upperColumn = StringTable.StringLookup.uP9DmBRG0F(2866);
-            string lowerColumn = StringTable.StringLookup.uP9DmBRG0F(2804);
-            string highColumn = StringTable.StringLookup.uP9DmBRG0F(14212);
-            string lowColumn = StringTable.StringLookup.uP9DmBRG0F(14234);
-            string lastHighColumn = StringTable.StringLookup.uP9DmBRG0F(14254);
-            string lastLowColumn = StringTable.StringLookup.uP9DmBRG0F(14274);
+            string priceColumn = StringTable.StringLookup.GetString(712);
+            string upperColumn = StringTable.StringLookup.GetString(2866);
+            string lowerColumn = StringTable.StringLookup.GetString(2804);
+            string highColumn = StringTable.StringLookup.GetString(14212);
+            string lowColumn = StringTable.StringLookup.GetString(14234);
+            string lastHighColumn = StringTable.StringLookup.GetString(14254);
+            string lastLowColumn = StringTable.StringLookup.GetString(14274);
 
             // Stays empty when the zone does not change, so an empty return means no alert for
             // this check.
@@ -102,38 +102,38 @@ namespace ReminderBase
                 case AlertLevel.AboveUpperRange:
                     if (price < lowerLow)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14292);
+                        text = StringTable.StringLookup.GetString(14292);
                         // The suffix is added only when a widening is set. With ratio 0, upperHigh
                         // and lowerLow equal the limits themselves.
                         if (ratio > 0M)
                         {
-                            text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                            text += StringTable.StringLookup.GetString(14310);
                         }
                         SetThresholdStyle(e, AlertLevel.BelowLowerRange);
                     }
                     else if (price < lower)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14318);
+                        text = StringTable.StringLookup.GetString(14318);
                         SetThresholdStyle(e, AlertLevel.NearLower);
                     }
                     else if (price == lower)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14336);
+                        text = StringTable.StringLookup.GetString(14336);
                         SetThresholdStyle(e, AlertLevel.NearLower);
                     }
                     else if (price < upperLow)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14354);
+                        text = StringTable.StringLookup.GetString(14354);
                         SetThresholdStyle(e, AlertLevel.Normal);
                     }
                     else if (price < upper)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14370);
+                        text = StringTable.StringLookup.GetString(14370);
                         SetThresholdStyle(e, AlertLevel.NearUpper);
                     }
                     else if (price == upper)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14388);
+                        text = StringTable.StringLookup.GetString(14388);
                         SetThresholdStyle(e, AlertLevel.NearUpper);
                     }
                     break;
@@ -143,75 +143,75 @@ namespace ReminderBase
                 case AlertLevel.NearUpper:
                     if (price > upperHigh)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14406);
+                        text = StringTable.StringLookup.GetString(14406);
                         if (ratio > 0M)
                         {
-                            text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                            text += StringTable.StringLookup.GetString(14310);
                         }
                         SetThresholdStyle(e, AlertLevel.AboveUpperRange);
                     }
                     else if (price < lowerLow)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14292);
+                        text = StringTable.StringLookup.GetString(14292);
                         if (ratio > 0M)
                         {
-                            text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                            text += StringTable.StringLookup.GetString(14310);
                         }
                         SetThresholdStyle(e, AlertLevel.BelowLowerRange);
                     }
                     else if (price < lower)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14318);
+                        text = StringTable.StringLookup.GetString(14318);
                         SetThresholdStyle(e, AlertLevel.NearLower);
                     }
                     else if (price == lower)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14336);
+                        text = StringTable.StringLookup.GetString(14336);
                         SetThresholdStyle(e, AlertLevel.NearLower);
                     }
                     else if (price < upperLow)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14354);
+                        text = StringTable.StringLookup.GetString(14354);
                         SetThresholdStyle(e, AlertLevel.Normal);
                     }
                     break;
                 case AlertLevel.Normal:
                     if (price > upperHigh)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14406);
+                        text = StringTable.StringLookup.GetString(14406);
                         if (ratio > 0M)
                         {
-                            text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                            text += StringTable.StringLookup.GetString(14310);
                         }
                         SetThresholdStyle(e, AlertLevel.AboveUpperRange);
                     }
                     else if (price > upper)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14424);
+                        text = StringTable.StringLookup.GetString(14424);
                         SetThresholdStyle(e, AlertLevel.NearUpper);
                     }
                     else if (price == upper)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14388);
+                        text = StringTable.StringLookup.GetString(14388);
                         SetThresholdStyle(e, AlertLevel.NearUpper);
                     }
                     else if (price < lowerLow)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14292);
+                        text = StringTable.StringLookup.GetString(14292);
                         if (ratio > 0M)
                         {
-                            text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                            text += StringTable.StringLookup.GetString(14310);
                         }
                         SetThresholdStyle(e, AlertLevel.BelowLowerRange);
                     }
                     else if (price < lower)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14318);
+                        text = StringTable.StringLookup.GetString(14318);
                         SetThresholdStyle(e, AlertLevel.NearLower);
                     }
                     else if (price == lower)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14336);
+                        text = StringTable.StringLookup.GetString(14336);
                         SetThresholdStyle(e, AlertLevel.NearLower);
                     }
 
@@ -225,53 +225,53 @@ namespace ReminderBase
                         {
                             if (high > upperHigh)
                             {
-                                text = StringTable.StringLookup.uP9DmBRG0F(14406);
+                                text = StringTable.StringLookup.GetString(14406);
                                 if (ratio > 0M)
                                 {
-                                    text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                                    text += StringTable.StringLookup.GetString(14310);
                                 }
                                 SetThresholdStyle(e, AlertLevel.AboveUpperRange);
                             }
                             else if (high > upper)
                             {
-                                text = StringTable.StringLookup.uP9DmBRG0F(14424);
+                                text = StringTable.StringLookup.GetString(14424);
                                 SetThresholdStyle(e, AlertLevel.NearUpper);
                             }
                             else if (high == upper)
                             {
-                                text = StringTable.StringLookup.uP9DmBRG0F(14388);
+                                text = StringTable.StringLookup.GetString(14388);
                                 SetThresholdStyle(e, AlertLevel.NearUpper);
                             }
                             if (text.Length > 0)
                             {
-                                text = text + StringTable.StringLookup.uP9DmBRG0F(14442) + e.Cells[highColumn].Value.ToString() + StringTable.StringLookup.uP9DmBRG0F(248);
+                                text = text + StringTable.StringLookup.GetString(14442) + e.Cells[highColumn].Value.ToString() + StringTable.StringLookup.GetString(248);
                             }
                         }
                         if (lowFell)
                         {
                             if (low < lowerLow)
                             {
-                                text = StringTable.StringLookup.uP9DmBRG0F(14292);
+                                text = StringTable.StringLookup.GetString(14292);
                                 if (ratio > 0M)
                                 {
-                                    text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                                    text += StringTable.StringLookup.GetString(14310);
                                 }
                                 SetThresholdStyle(e, AlertLevel.BelowLowerRange);
                             }
                             else if (low < lower)
                             {
-                                text = StringTable.StringLookup.uP9DmBRG0F(14318);
+                                text = StringTable.StringLookup.GetString(14318);
                                 SetThresholdStyle(e, AlertLevel.NearLower);
                             }
                             else if (low == lower)
                             {
-                                text = StringTable.StringLookup.uP9DmBRG0F(14336);
+                                text = StringTable.StringLookup.GetString(14336);
                                 SetThresholdStyle(e, AlertLevel.NearLower);
                             }
                             // Only a low that crossed gets its value; a high's text stays as it is.
                             if (low <= lower || low < lowerLow)
                             {
-                                text = text + StringTable.StringLookup.uP9DmBRG0F(14442) + e.Cells[lowColumn].Value.ToString() + StringTable.StringLookup.uP9DmBRG0F(248);
+                                text = text + StringTable.StringLookup.GetString(14442) + e.Cells[lowColumn].Value.ToString() + StringTable.StringLookup.GetString(248);
                             }
                         }
                     }
@@ -281,34 +281,34 @@ namespace ReminderBase
                 case AlertLevel.NearLower:
                     if (price > upperHigh)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14406);
+                        text = StringTable.StringLookup.GetString(14406);
                         if (ratio > 0M)
                         {
-                            text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                            text += StringTable.StringLookup.GetString(14310);
                         }
                         SetThresholdStyle(e, AlertLevel.AboveUpperRange);
                     }
                     else if (price > upper)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14424);
+                        text = StringTable.StringLookup.GetString(14424);
                         SetThresholdStyle(e, AlertLevel.NearUpper);
                     }
                     else if (price == upper)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14388);
+                        text = StringTable.StringLookup.GetString(14388);
                         SetThresholdStyle(e, AlertLevel.NearUpper);
                     }
                     else if (price > lowerHigh)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14354);
+                        text = StringTable.StringLookup.GetString(14354);
                         SetThresholdStyle(e, AlertLevel.Normal);
                     }
                     else if (price < lowerLow)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14292);
+                        text = StringTable.StringLookup.GetString(14292);
                         if (ratio > 0M)
                         {
-                            text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                            text += StringTable.StringLookup.GetString(14310);
                         }
                         SetThresholdStyle(e, AlertLevel.BelowLowerRange);
                     }
@@ -318,36 +318,36 @@ namespace ReminderBase
                 default:
                     if (price > upperHigh)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14406);
+                        text = StringTable.StringLookup.GetString(14406);
                         if (ratio > 0M)
                         {
-                            text += StringTable.StringLookup.uP9DmBRG0F(14310);
+                            text += StringTable.StringLookup.GetString(14310);
                         }
                         SetThresholdStyle(e, AlertLevel.AboveUpperRange);
                     }
                     else if (price > upper)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14424);
+                        text = StringTable.StringLookup.GetString(14424);
                         SetThresholdStyle(e, AlertLevel.NearUpper);
                     }
                     else if (price == upper)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14388);
+                        text = StringTable.StringLookup.GetString(14388);
                         SetThresholdStyle(e, AlertLevel.NearUpper);
                     }
                     else if (price > lowerHigh)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14354);
+                        text = StringTable.StringLookup.GetString(14354);
                         SetThresholdStyle(e, AlertLevel.Normal);
                     }
                     else if (price > lower)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14452);
+                        text = StringTable.StringLookup.GetString(14452);
                         SetThresholdStyle(e, AlertLevel.NearLower);
                     }
                     else if (price == lower)
                     {
-                        text = StringTable.StringLookup.uP9DmBRG0F(14336);
+                        text = StringTable.StringLookup.GetString(14336);
                         SetThresholdStyle(e, AlertLevel.NearLower);
                     }
                     break;

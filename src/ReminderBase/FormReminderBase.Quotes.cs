@@ -148,18 +148,18 @@ namespace ReminderBase
             // invalid.
             try
             {
-                balance = decimal.Parse(row.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Value.ToString());
+                balance = decimal.Parse(row.Cells[StringTable.StringLookup.GetString(712)].Value.ToString());
             }
             catch { }
             if (balance == 0.0M)
             {
                 return false;
             }
-            if (row.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Value == null)
+            if (row.Cells[StringTable.StringLookup.GetString(712)].Value == null)
             {
                 return false;
             }
-            var priceText = row.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Value.ToString();
+            var priceText = row.Cells[StringTable.StringLookup.GetString(712)].Value.ToString();
             try
             {
                 if (decimal.Parse(priceText) > 0.0M)
@@ -180,7 +180,7 @@ namespace ReminderBase
             decimal balance = 0.0M;
             try
             {
-                balance = decimal.Parse(row.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Value.ToString());
+                balance = decimal.Parse(row.Cells[StringTable.StringLookup.GetString(712)].Value.ToString());
             }
             catch
             {
@@ -252,7 +252,7 @@ namespace ReminderBase
         {
             // The level is stored on the price cell, but the colours go on the high and low
             // cells.
-            e.Cells[StringTable.StringLookup.uP9DmBRG0F(712)].Tag = m;
+            e.Cells[StringTable.StringLookup.GetString(712)].Tag = m;
             // Reaching a threshold exactly counts the same as crossing it.
             if (m == AlertLevel.AboveUpperRange || m == AlertLevel.NearUpper)
             {

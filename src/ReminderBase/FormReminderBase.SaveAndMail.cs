@@ -38,10 +38,10 @@ namespace ReminderBase
                 sender = cell + "@163.com";
                 smtp = new SmtpClient("smtp.163.com", 25);
             }
-            else if (carrier == StringTable.StringLookup.uP9DmBRG0F(11278))
+            else if (carrier == StringTable.StringLookup.GetString(11278))
             {
-                sender = cell + StringTable.StringLookup.uP9DmBRG0F(14834);
-                smtp = new SmtpClient(StringTable.StringLookup.uP9DmBRG0F(14850), 25);
+                sender = cell + StringTable.StringLookup.GetString(14834);
+                smtp = new SmtpClient(StringTable.StringLookup.GetString(14850), 25);
             }
             else
             {
@@ -90,7 +90,7 @@ namespace ReminderBase
                     content = content + "⊙";
                     continue;
                 }
-                content = content + e.Cells[t].Value.ToString().Replace("⊙", StringTable.StringLookup.uP9DmBRG0F(14874)) + "⊙";
+                content = content + e.Cells[t].Value.ToString().Replace("⊙", StringTable.StringLookup.GetString(14874)) + "⊙";
             }
             return content;
         }
@@ -116,7 +116,7 @@ namespace ReminderBase
         {
             StreamWriter file = File.CreateText(AppDomain.CurrentDomain.BaseDirectory + conffile);
             string data;
-            data = StringTable.StringLookup.uP9DmBRG0F(14890) + DateTime.Now.ToString(StringTable.StringLookup.uP9DmBRG0F(14988));
+            data = StringTable.StringLookup.GetString(14890) + DateTime.Now.ToString(StringTable.StringLookup.GetString(14988));
             file.WriteLine(data);
             if (WindowState != FormWindowState.Minimized)
                 data = Size.Width + "⊙" + Size.Height;
@@ -136,12 +136,12 @@ namespace ReminderBase
             data = data + minuteUpDown.Value + "⊙";
             data = data + messageTextBox.Text + "⊙";
             file.WriteLine(data);
-            file.WriteLine(StringTable.StringLookup.uP9DmBRG0F(15020));
+            file.WriteLine(StringTable.StringLookup.GetString(15020));
             foreach (ClockInfo clock in clocks)
             {
                 file.WriteLine(clock.enabled.ToString() + "⊙" + clock.perwhat + "⊙" + clock.freq + "⊙" + clock.hour + "⊙" + clock.minute + "⊙" + clock.remark);
             }
-            file.WriteLine(StringTable.StringLookup.uP9DmBRG0F(15044));
+            file.WriteLine(StringTable.StringLookup.GetString(15044));
             SaveMore2File(file);
 
             for (int i = 0; i < EnableCheckBoxes.Count; i++)
@@ -159,7 +159,7 @@ namespace ReminderBase
             ////自定义警报
             foreach (DataGridViewRow e in DataGrid.Rows)
             {
-                if (CellHasValue(e.Cells[StringTable.StringLookup.uP9DmBRG0F(2758)]))
+                if (CellHasValue(e.Cells[StringTable.StringLookup.GetString(2758)]))
                 {
                     data = BuildRowText(e);
                     file.WriteLine(data);
@@ -192,7 +192,7 @@ namespace ReminderBase
                     }
                     continue;
                 }
-                e.Cells[t].Value = data[index].Replace(StringTable.StringLookup.uP9DmBRG0F(14874), "⊙");
+                e.Cells[t].Value = data[index].Replace(StringTable.StringLookup.GetString(14874), "⊙");
             }
         }
         //读取更多来自配置文件的读取的数据

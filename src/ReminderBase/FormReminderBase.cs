@@ -130,7 +130,7 @@ namespace ReminderBase
             AccountLabels = new List<Label>();
             columnIndexes = new List<int>();
 
-            conffile = StringTable.StringLookup.uP9DmBRG0F(13636);
+            conffile = StringTable.StringLookup.GetString(13636);
 
             regchecksufix = "";
             tburl = "";
@@ -138,7 +138,7 @@ namespace ReminderBase
 
             ReminderCount4Unreg = 3;
 
-            defaultMessage = StringTable.StringLookup.uP9DmBRG0F(13662);
+            defaultMessage = StringTable.StringLookup.GetString(13662);
             messageForm = new FormMsg();
             closeOnExit = true;
             clocks = new List<ClockInfo>();
@@ -164,7 +164,7 @@ namespace ReminderBase
             AccountLabels.Add(lblLimit);
             AccountLabels.Add(lblExtra);
 
-            ico = new Icon(Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.StringLookup.uP9DmBRG0F(13710)));
+            ico = new Icon(Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.StringLookup.GetString(13710)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -180,17 +180,17 @@ namespace ReminderBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void CheckPriceHighLowThrehold(DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == DataGrid.Columns[StringTable.StringLookup.uP9DmBRG0F(2804)].Index
-                || e.ColumnIndex == DataGrid.Columns[StringTable.StringLookup.uP9DmBRG0F(2866)].Index)
+            if (e.ColumnIndex == DataGrid.Columns[StringTable.StringLookup.GetString(2804)].Index
+                || e.ColumnIndex == DataGrid.Columns[StringTable.StringLookup.GetString(2866)].Index)
             {
                 DataGridViewRow dr = DataGrid.Rows[e.RowIndex];
                 try
                 {
-                    decimal value = Convert.ToDecimal(dr.Cells[StringTable.StringLookup.uP9DmBRG0F(2804)].Value.ToString());
-                    decimal holdprice = Convert.ToDecimal(dr.Cells[StringTable.StringLookup.uP9DmBRG0F(2866)].Value.ToString());
+                    decimal value = Convert.ToDecimal(dr.Cells[StringTable.StringLookup.GetString(2804)].Value.ToString());
+                    decimal holdprice = Convert.ToDecimal(dr.Cells[StringTable.StringLookup.GetString(2866)].Value.ToString());
                     if (value >= holdprice)
                     {
-                        MessageBox.Show(StringTable.StringLookup.uP9DmBRG0F(13752), StringTable.StringLookup.uP9DmBRG0F(13786));
+                        MessageBox.Show(StringTable.StringLookup.GetString(13752), StringTable.StringLookup.GetString(13786));
                     }
                 }
                 catch
@@ -259,7 +259,7 @@ namespace ReminderBase
             int i;
             for (i = 0; i < EnableCheckBoxes.Count; i++)
             {
-                if (AccountLabels[i].Text == StringTable.StringLookup.uP9DmBRG0F(13798))
+                if (AccountLabels[i].Text == StringTable.StringLookup.GetString(13798))
                     return true;
             }
             return false;
@@ -284,19 +284,19 @@ namespace ReminderBase
 
                 if (CheckPassword(t_P, expires))
                 {
-                    lb.Text = StringTable.StringLookup.uP9DmBRG0F(13798);
+                    lb.Text = StringTable.StringLookup.GetString(13798);
                     db.PasswordChar = '*';
                 }
                 else
                 {
-                    lb.Text = StringTable.StringLookup.uP9DmBRG0F(13810);
+                    lb.Text = StringTable.StringLookup.GetString(13810);
                     db.PasswordChar = '\0';
                 }
             }
 
             if (AllRulesValid())
             {
-                lblStatus.Text = StringTable.StringLookup.uP9DmBRG0F(13822);
+                lblStatus.Text = StringTable.StringLookup.GetString(13822);
             }
         }
 
@@ -308,9 +308,9 @@ namespace ReminderBase
 
             gdvInChecking = true;
             DataGridViewRow dr = DataGrid.Rows[e.RowIndex];
-            if (e.ColumnIndex == DataGrid.Columns[StringTable.StringLookup.uP9DmBRG0F(220)].Index)
+            if (e.ColumnIndex == DataGrid.Columns[StringTable.StringLookup.GetString(220)].Index)
             {
-                dr.Cells[StringTable.StringLookup.uP9DmBRG0F(538)].Value = "";
+                dr.Cells[StringTable.StringLookup.GetString(538)].Value = "";
             }
             OnGdvCellValueChanged(this, e);
             gdvInChecking = false;
