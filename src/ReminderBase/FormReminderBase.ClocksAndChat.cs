@@ -139,7 +139,7 @@ namespace ReminderBase
         private void OnAboutClick(object sender, EventArgs e)
         {
             SaveConfig();
-            ShowMessage(StringTable.StringLookup.GetString(15338), StringTable.StringLookup.GetString(15398));
+            MessageBox.Show(StringTable.StringLookup.GetString(15338), StringTable.StringLookup.GetString(15398));
         }
 
         private void OnStartupChanged(object sender, EventArgs e)
@@ -162,7 +162,7 @@ namespace ReminderBase
             {
                 b = true;
             }
-            else if (IsWxLogined(wxApi))
+            else if (wxApi.Logined)
             {
                 b = false;
             }
@@ -185,10 +185,10 @@ namespace ReminderBase
             btnIntervalUp.Text = StringTable.StringLookup.GetString(15432);
             blinkTimer.Enabled = false;
             string text = StringTable.StringLookup.GetString(15444) + reason + DateTime.Now.ToString(StringTable.StringLookup.GetString(15468));
-            SendSelfMessage(wxApi, text);
-            InvokeAddMessage(messageForm, StringTable.StringLookup.GetString(15480), text);
+            wxApi.SendMsg2Self(text);
+            messageForm.AddMsg(StringTable.StringLookup.GetString(15480), text);
             messageForm.Show();
-            ProcessEvents();
+            Application.DoEvents();
         }
 
         private void StartWxLogin(object sender, EventArgs e)
@@ -198,16 +198,16 @@ namespace ReminderBase
             // raises status changes here.
             if (wxApi != null)
             {
-                UnsubscribeDogWatching(wxApi, new Brarafen.WxApi.DogWatchingEventHandler(OnWxStatusChanged));
+                wxApi.DogWatchingCb -= new Brarafen.WxApi.DogWatchingEventHandler(OnWxStatusChanged);
             }
             wxApi = new Brarafen.WxApi();
             Brarafen.FormWxLogin form = new Brarafen.FormWxLogin(wxApi);
             form.ShowDialog();
-            if (IsWxLogined(wxApi))
+            if (wxApi.Logined)
             {
-                lblWarningInterval.Text = StringTable.StringLookup.GetString(15502) + GetWxNickname(wxApi) + StringTable.StringLookup.GetString(248);
+                lblWarningInterval.Text = StringTable.StringLookup.GetString(15502) + wxApi.GetNickname() + StringTable.StringLookup.GetString(248);
                 btnIntervalUp.Text = StringTable.StringLookup.GetString(15518);
-                SubscribeDogWatching(wxApi, new Brarafen.WxApi.DogWatchingEventHandler(OnWxStatusChanged));
+                wxApi.DogWatchingCb += new Brarafen.WxApi.DogWatchingEventHandler(OnWxStatusChanged);
                 blinkTimer.Enabled = true;
             }
             else
@@ -222,12 +222,12 @@ namespace ReminderBase
         {
             if (IsWxLoggedIn())
             {
-                ShowMessageOnly(StringTable.StringLookup.GetString(15534));
+                MessageBox.Show(StringTable.StringLookup.GetString(15534));
                 return;
             }
             string text = StringTable.StringLookup.GetString(15562) + DateTime.Now.ToString(StringTable.StringLookup.GetString(15468));
-            SendSelfMessage(wxApi, text);
-            ShowMessageOnly(StringTable.StringLookup.GetString(15576) + text);
+            wxApi.SendMsg2Self(text);
+            MessageBox.Show(StringTable.StringLookup.GetString(15576) + text);
         }
 
         private void OnWxRefreshClick(object sender, EventArgs e)
@@ -238,7 +238,7 @@ namespace ReminderBase
             {
                 return;
             }
-            StartDogWatchingAsync(wxApi);
+            wxApi.DogWatchingAsyn();
         }
 
         protected override void Dispose(bool disposing)

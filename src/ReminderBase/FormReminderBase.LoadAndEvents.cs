@@ -65,7 +65,7 @@ namespace ReminderBase
                     this.clocks.Add(item);
                     str3 = reader.ReadLine();
                 }
-                InvokeLoadMoreFromFile(this, reader);
+                LoadMoreFromFile(reader);
                 for (int i = 0; i < this.EnableCheckBoxes.Count; i++)
                 {
                     CheckBox box = this.EnableCheckBoxes[i];
@@ -138,8 +138,8 @@ namespace ReminderBase
             {
                 FormMinOption option = new FormMinOption(this.closeOnExit);
                 option.ShowDialog();
-                this.isRunning = ShouldRememberMinOption(option);
-                this.closeOnExit = IsMinChooseNormal(option);
+                this.isRunning = option.RememberMinOption();
+                this.closeOnExit = option.MinChooseNormal();
             }
             if (!this.closeOnExit)
             {

@@ -88,11 +88,11 @@ namespace ReminderBase
         {
             string code = null;
             Dictionary<string, string> result = null;
-            ReadMarketFromWeb(Market);
+            Market.ReadFromWeb();
             // The first pass fills every row that has quote data, whether selected or not.
             foreach (DataGridViewRow row in DataGrid.Rows)
             {
-                code = (string)GetRowCombineCode(Market, row);
+                code = Market.GetCombineCode(row);
                 result = Market.GetResult(code);
                 if (result == null)
                     continue;
@@ -107,11 +107,11 @@ namespace ReminderBase
             // exists, enabled; an empty "enabled" cell counts as not enabled.
             foreach (DataGridViewRow row in DataGrid.Rows)
             {
-                if (!HasCellValue(row.Cells["selected"]))
+                if (!CellHasValue(row.Cells["selected"]))
                     continue;
-                if (row.DataGridView.Columns.Contains("enabled") && (!HasCellValue(row.Cells["enabled"]) || !bool.Parse(row.Cells["enabled"].Value.ToString())))
+                if (row.DataGridView.Columns.Contains("enabled") && (!CellHasValue(row.Cells["enabled"]) || !bool.Parse(row.Cells["enabled"].Value.ToString())))
                     continue;
-                code = (string)GetRowCombineCode(Market, row);
+                code = Market.GetCombineCode(row);
                 result = Market.GetResult(code);
                 if (result != null && result.Count != 0)
                 {

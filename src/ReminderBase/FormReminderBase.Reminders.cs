@@ -9,9 +9,9 @@ namespace ReminderBase
     {
         private bool IsRowFlagged(DataGridViewRow e)
         {
-            if (IsDateAfter(ParseDate(e.Cells[StringTable.StringLookup.GetString(666)].Value.ToString()), GetToday()))
+            if (DateTime.Parse(e.Cells[StringTable.StringLookup.GetString(666)].Value.ToString()) > DateTime.Today)
             {
-                ShowMessageOnly(StringTable.StringLookup.GetString(14470));
+                MessageBox.Show(StringTable.StringLookup.GetString(14470));
                 return true;
             }
             return false;
@@ -44,8 +44,8 @@ namespace ReminderBase
             // value.
             try
             {
-                var price = ParseDecimal(e.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString());
-                var Min = ParseDecimal(e.Cells[StringTable.StringLookup.GetString(2964)].Value.ToString());
+                var price = decimal.Parse(e.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString());
+                var Min = decimal.Parse(e.Cells[StringTable.StringLookup.GetString(2964)].Value.ToString());
 
                 if (price <= decimal.Zero || Min <= decimal.Zero)
                 {
@@ -162,9 +162,9 @@ namespace ReminderBase
 
             if (chkAlarmOption.Checked)
             {
-                InvokeAddMessage(messageForm, StringTable.StringLookup.GetString(13624), msg);
+                messageForm.AddMsg(StringTable.StringLookup.GetString(13624), msg);
                 messageForm.Show();
-                ProcessEvents();
+                Application.DoEvents();
             }
 
             if (chkEnableEmail.Checked)
@@ -182,11 +182,11 @@ namespace ReminderBase
             {
                 return;
             }
-            if (!IsWxLogined(wxApi))
+            if (!wxApi.Logined)
             {
                 return;
             }
-            SendSelfMessage(wxApi, e);
+            wxApi.SendMsg2Self(e);
         }
 
         private bool ValidateAccounts()
@@ -211,7 +211,7 @@ namespace ReminderBase
                 if (cc.Text.Length == 0)
                 {
                     cc.Focus();
-                    ShowMessageOnly(StringTable.StringLookup.GetString(14564));
+                    MessageBox.Show(StringTable.StringLookup.GetString(14564));
                     return false;
                 }
                 // The cell number is trimmed before the check, but the carrier and password are
@@ -219,20 +219,20 @@ namespace ReminderBase
                 if (ct.Text.Trim().Length == 0)
                 {
                     ct.Focus();
-                    ShowMessageOnly(StringTable.StringLookup.GetString(14584));
+                    MessageBox.Show(StringTable.StringLookup.GetString(14584));
                     return false;
                 }
 
                 if (tb.Text.Length == 0)
                 {
                     tb.Focus();
-                    ShowMessageOnly(StringTable.StringLookup.GetString(14602));
+                    MessageBox.Show(StringTable.StringLookup.GetString(14602));
                     // The help dialog gets the trimmed cell number of the account whose password
                     // is empty.
                     FormCellHelp helpDlg = new FormCellHelp(this);
-                    SetCellHelp(helpDlg, ct.Text.Trim());
+                    helpDlg.SetCell(ct.Text.Trim());
                     helpDlg.Show();
-                    ActivateForm2(helpDlg);
+                    helpDlg.Activate();
                     return false;
                 }
             }
@@ -284,7 +284,7 @@ namespace ReminderBase
                 // are sent one after another, never at once.
                 while (thread.IsAlive)
                 {
-                    ProcessEvents();
+                    Application.DoEvents();
                 }
 
                 // Help is shown only when the send left isInitialized false and the auto-start box
@@ -297,7 +297,7 @@ namespace ReminderBase
                 {
                     continue;
                 }
-                ShowMessage(e, string.Concat(StringTable.StringLookup.GetString(14712), ct.Text.Trim(), StringTable.StringLookup.GetString(14726)));
+                MessageBox.Show(e, string.Concat(StringTable.StringLookup.GetString(14712), ct.Text.Trim(), StringTable.StringLookup.GetString(14726)));
                 ShowCellHelp(null, null);
             }
         }

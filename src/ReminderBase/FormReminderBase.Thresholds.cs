@@ -44,8 +44,8 @@ namespace ReminderBase
             b = (Buy1ThreholdStatus)e.Cells[StringTable.StringLookup.GetString(2964)].Tag;
             try
             {
-                decimal price = ParseDecimal(e.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString());
-                decimal threhold = ParseDecimal(e.Cells[StringTable.StringLookup.GetString(2964)].Value.ToString());
+                decimal price = decimal.Parse(e.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString());
+                decimal threhold = decimal.Parse(e.Cells[StringTable.StringLookup.GetString(2964)].Value.ToString());
                 // Strictly below the threshold; an equal price does not fire. RAISED suppresses
                 // repeats until the price is back at or above the threshold, which rearms it.
                 if (price < threhold)
@@ -91,7 +91,7 @@ namespace ReminderBase
             }
             // This parse sits outside the try, so a malformed threshold escapes this method
             // instead of yielding an empty result.
-            boughtThrehold = ParseDecimal(boughtThreholdVal) * scale;
+            boughtThrehold = decimal.Parse(boughtThreholdVal) * scale;
             try
             {
                 string rowVal = e.Cells[StringTable.StringLookup.GetString(2894)].Value.ToString();
@@ -101,7 +101,7 @@ namespace ReminderBase
                     rowVal = rowVal.Substring(0, rowVal.Length - 1);
                     scale = 0.01m;
                 }
-                rowDelta = ParseDecimal(rowVal) * scale;
+                rowDelta = decimal.Parse(rowVal) * scale;
                 // Fires only on the first check that meets the threshold; RAISED suppresses
                 // repeats until the row falls back below it and is reset to INIT, which rearms the
                 // alert.

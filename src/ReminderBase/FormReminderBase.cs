@@ -312,18 +312,18 @@ namespace ReminderBase
             {
                 dr.Cells[StringTable.StringLookup.GetString(538)].Value = "";
             }
-            OnGdvCellValueChanged(this, e);
+            GdvCellValueChanged(e);
             gdvInChecking = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnFormLoad(object sender, EventArgs e)
         {
-            CallCaseInit(this);
+            CaseInit();
             LoadSettings();
             RefreshAccountStatus(null, null);
             ApplyReminderState();
-            CallFinishCaseInit(this);
+            FinishCaseInit();
         }
     }
 }
