@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 namespace ReminderBase
 {
@@ -44,7 +43,6 @@ namespace ReminderBase
         /// 构造函数
         /// </summary>
         /// <param name="mainf"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FormCellHelp(FormReminderBase mainf)
         {
             // Strings start as "" so the Length checks below work before any selection.
@@ -65,7 +63,6 @@ namespace ReminderBase
         /// 外部给的单元格值
         /// </summary>
         /// <param name="givenCell"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetCell(string givenCell)
         {
             // Only read in OnFormLoad, so it must be called before the form is shown to take
@@ -78,7 +75,6 @@ namespace ReminderBase
         /// </summary>
         /// <param name="e"></param>
         /// <param name="args"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnFormLoad(object e, EventArgs args)
         {
             int i = 0;
@@ -114,7 +110,6 @@ namespace ReminderBase
         /// <summary>
         /// 隐藏各步骤并清除选择
         /// </summary>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void ResetSteps()
         {
             panelStep1.Visible = false;
@@ -132,7 +127,6 @@ namespace ReminderBase
         /// </summary>
         /// <param name="e"></param>
         /// <param name="m"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnCellChanged(object e, EventArgs m)
         {
             strCellName = cbCells.Text;
@@ -196,7 +190,6 @@ namespace ReminderBase
         /// </summary>
         /// <param name="e"></param>
         /// <param name="m"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnStep1Changed(object e, EventArgs m)
         {
             // CheckedChanged fires both for the button that gains the check and for the one that
@@ -236,7 +229,6 @@ namespace ReminderBase
         /// </summary>
         /// <param name="e"></param>
         /// <param name="m"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnStep2Changed(object e, EventArgs m)
         {
             if (rbStep2Yes.Checked)
@@ -257,7 +249,6 @@ namespace ReminderBase
         /// </summary>
         /// <param name="e"></param>
         /// <param name="m"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnStep3Changed(object e, EventArgs m)
         {
             // Any change other than Yes becoming checked, including Yes being unchecked, shows the
@@ -277,7 +268,6 @@ namespace ReminderBase
         /// </summary>
         /// <param name="e"></param>
         /// <param name="args"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnLinkClicked(object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs args)
         {
             Process.Start(strUrl);
@@ -287,7 +277,6 @@ namespace ReminderBase
         /// 释放窗口
         /// </summary>
         /// <param name="disposing"></param>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -303,7 +292,6 @@ namespace ReminderBase
         /// <summary>
         /// 控件初始化
         /// </summary>
-        [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormCellHelp));

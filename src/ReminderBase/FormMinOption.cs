@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace ReminderBase
@@ -14,7 +13,6 @@ namespace ReminderBase
         private System.Windows.Forms.CheckBox checkBoxRememberMinOption;
         private System.Windows.Forms.Button buttonOk;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FormMinOption(bool minChooseNormal)
         {
             InitializeComponent();
@@ -26,7 +24,6 @@ namespace ReminderBase
         /// <summary>
         /// 是否保存最小化选项
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool RememberMinOption()
         {
             return this.checkBoxRememberMinOption.Checked;
@@ -35,19 +32,16 @@ namespace ReminderBase
         /// <summary>
         /// 选中了平常的
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool MinChooseNormal()
         {
             // False means the other option is selected, since both radio buttons share the form.
             return this.radioButtonNormal.Checked;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void buttonOk_Click(object e, EventArgs m)
         {
             // No DialogResult is set; the caller reads the answers through the two query methods.
             this.Close();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -63,7 +57,6 @@ namespace ReminderBase
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.radioButtonMaxOption = new System.Windows.Forms.RadioButton();

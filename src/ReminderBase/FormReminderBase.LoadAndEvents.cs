@@ -11,7 +11,6 @@ namespace ReminderBase
 
     public partial class FormReminderBase : Form
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadSettings()
         {
             string str = AppDomain.CurrentDomain.BaseDirectory + this.conffile;
@@ -113,7 +112,6 @@ namespace ReminderBase
             this.gdvLoaded = true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CheckRandomTrigger()
         {
             if ((this.attemptCount > 2) && ((new Random()).Next(0, 50) == 10))
@@ -122,12 +120,10 @@ namespace ReminderBase
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected virtual void CaseInit()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HandleResize(object e, EventArgs m)
         {
             if (base.WindowState != FormWindowState.Minimized)
@@ -149,13 +145,11 @@ namespace ReminderBase
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HandleLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
         {
             Process.Start(this.tburl);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void UpdateTimerState(object e, EventArgs m)
         {
             this.checkTimer.Enabled = false;
@@ -166,7 +160,6 @@ namespace ReminderBase
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HandleFormClosing(object e, FormClosingEventArgs m)
         {
             this.CheckRandomTrigger();
@@ -174,7 +167,6 @@ namespace ReminderBase
             this.messageForm.Dispose();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowCellHelp(object e, EventArgs m)
         {
             FormCellHelp help = new FormCellHelp(this);
@@ -182,7 +174,6 @@ namespace ReminderBase
             help.Activate();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PlaySound(object e, EventArgs m)
         {
             try
@@ -198,7 +189,6 @@ namespace ReminderBase
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshControls(object e, EventArgs m)
         {
             this.autoStartCheck.Enabled = !this.chkAutoStart.Checked;
@@ -224,7 +214,6 @@ namespace ReminderBase
             this.checkTimer.Enabled = this.chkAutoStart.Checked;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HandleTrayIconClick(object e, EventArgs m)
         {
             if (base.WindowState == FormWindowState.Minimized)
@@ -236,7 +225,6 @@ namespace ReminderBase
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BrowseConfigFile(object e, EventArgs m)
         {
             this.openConfigDialog.FileName = "";
@@ -253,7 +241,6 @@ namespace ReminderBase
             MessageBox.Show(StringTable.StringLookup.GetString(15290));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MoveRowUp(object e, EventArgs m)
         {
             if (this.DataGrid.Rows.Count < 3)
@@ -276,7 +263,6 @@ namespace ReminderBase
             this.DataGrid.CurrentCell = row.Cells[0];
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MoveRowDown(object e, EventArgs m)
         {
             if (this.DataGrid.Rows.Count < 3)

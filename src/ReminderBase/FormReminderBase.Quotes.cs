@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.Drawing;
 
 namespace ReminderBase
 {
     public partial class FormReminderBase : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void FinishCaseInit()
         {
         }
@@ -17,7 +15,6 @@ namespace ReminderBase
         /// A null sender marks a call made from code rather than a click. Only a real click locks
         /// and unlocks the two controls.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleRefreshClick(object e, EventArgs m)
         {
             if (!ValidateAccounts())
@@ -41,7 +38,6 @@ namespace ReminderBase
                 this.chkAutoStart.Enabled = true;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyRowValues(DataGridViewRow e, Dictionary<string, string> values)
         {
             // Only keys that match a grid column name are copied. Other quote fields are dropped.
@@ -83,7 +79,6 @@ namespace ReminderBase
                 }
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BuildReminderText()
         {
             string code = null;
@@ -128,7 +123,6 @@ namespace ReminderBase
 
             LogMessage(reminderText);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LogMessage(string message)
         {
             // The pop-up appears only when some row lacked data and chkRule4 is ticked.
@@ -140,7 +134,6 @@ namespace ReminderBase
                 }
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected bool ValidCurPrice(DataGridViewRow row)
         {
             decimal balance = 0.0M;
@@ -173,7 +166,6 @@ namespace ReminderBase
                 return false;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool ValidBuyPrice(DataGridViewRow row)
         {
             // The buy price is checked only when the current price is a nonzero number.
@@ -219,7 +211,6 @@ namespace ReminderBase
                 return false;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void SetColor4Buy1ThreholdStatus(DataGridViewRow row, Buy1ThreholdStatus st)
         {
             // The status is kept in Tag next to the colour it sets.
@@ -234,7 +225,6 @@ namespace ReminderBase
                 row.Cells[StringTable.StringLookup.GetString(2964)].Style.ForeColor = Color.Green;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetRowStatus(DataGridViewRow e, StatusKind m)
         {
             e.Cells[StringTable.StringLookup.GetString(684)].Tag = m;
@@ -247,7 +237,6 @@ namespace ReminderBase
                 e.Cells[StringTable.StringLookup.GetString(684)].Style.ForeColor = Color.Red;
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetThresholdStyle(DataGridViewRow e, AlertLevel m)
         {
             // The level is stored on the price cell, but the colours go on the high and low
@@ -269,7 +258,6 @@ namespace ReminderBase
             e.Cells["high"].Style.ForeColor = Color.Black;
             e.Cells["low"].Style.ForeColor = Color.Black;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void SetCellTag(DataGridViewCell cell, PriceStatus st)
         {
             cell.Tag = st;

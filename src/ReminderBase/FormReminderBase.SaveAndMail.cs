@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Newtonsoft.Json;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Text;
 using System.Threading;
@@ -16,7 +15,6 @@ namespace ReminderBase
     public partial class FormReminderBase : Form
     {
         //发邮件
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SendReminderMail(object e)
         {
             string[] gd = ((string)e).Split('^');
@@ -73,13 +71,11 @@ namespace ReminderBase
 
         }
         //保存更多配置
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void SaveMore2File(StreamWriter file)
         {
 
         }
         //取出目标中的数据返回整行
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string BuildRowText(DataGridViewRow e)
         {
             string content = "";
@@ -95,13 +91,11 @@ namespace ReminderBase
             return content;
         }
         //编辑单元格事件的相关处理
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void GdvCellValueChanged(DataGridViewCellEventArgs e)
         {
 
         }
         //某单元格是否有数据
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected static bool CellHasValue(DataGridViewCell cell)
         {
             if (cell.Value == null)
@@ -111,7 +105,6 @@ namespace ReminderBase
             return true;
         }
         //界面配置项保存至配置文件中
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveConfig()
         {
             StreamWriter file = File.CreateText(AppDomain.CurrentDomain.BaseDirectory + conffile);
@@ -168,7 +161,6 @@ namespace ReminderBase
             file.Close();
         }
         //对源文件中输入的数据继续处理再放上
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FillRowValues(DataGridViewRow e, string[] data)
         {
             int index = -1;
@@ -196,13 +188,11 @@ namespace ReminderBase
             }
         }
         //读取更多来自配置文件的读取的数据
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void LoadMoreFromFile(StreamReader objReader)
         {
 
         }
         //不显示每天警报面板的群组框布局
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void LayoutWithoutPanelWarningInterval()
         {
             int w = 30;

@@ -2,11 +2,9 @@ namespace ReminderBase
 {
     using System;
     using System.Windows.Forms;
-    using System.Runtime.CompilerServices;
 
     public partial class FormReminderBase : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string ComposeReminderText(DataGridViewRow e)
         {
             string msg = CalculateThresholdText(e);
@@ -32,7 +30,6 @@ namespace ReminderBase
             return msg;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetBuy1ThresholdText(DataGridViewRow e)
         {
             string t = "";
@@ -66,7 +63,6 @@ namespace ReminderBase
             return "";
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string CalculateThresholdText(DataGridViewRow e)
         {
             string msg = "";

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Security.Cryptography;
@@ -119,7 +118,6 @@ namespace ReminderBase
         private Button btnIntervalDown;
         private System.Windows.Forms.Timer blinkTimer;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FormReminderBase()
         {
             EnableCheckBoxes = new List<CheckBox>();
@@ -167,7 +165,6 @@ namespace ReminderBase
             ico = new Icon(Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.StringLookup.GetString(13710)));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void SetGdvLoadSaveIndexs(string[] colnames)
         {
             for (int i = 0; i < colnames.Length; i++)
@@ -177,7 +174,6 @@ namespace ReminderBase
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void CheckPriceHighLowThrehold(DataGridViewCellEventArgs e)
         {
             if (e.ColumnIndex == DataGrid.Columns[StringTable.StringLookup.GetString(2804)].Index
@@ -201,7 +197,6 @@ namespace ReminderBase
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool CheckPassword(string t_P, string expireDateStr)
         {
             if (VerifyHash(t_P, expireDateStr, "")) return true;
@@ -211,7 +206,6 @@ namespace ReminderBase
             return false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool CheckDateCode(string t_P, string expireDateStr)
         {
             if (expireDateStr.Length < 8) return false;
@@ -235,7 +229,6 @@ namespace ReminderBase
             return VerifyHash(t_P, code, expires);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool VerifyHash(string t_P, string code, string expires)
         {
             byte[] bMd5 = new MD5CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(t_P + regchecksufix + expires));
@@ -253,7 +246,6 @@ namespace ReminderBase
             return code == t_C.Substring(start, length);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool AllRulesValid()
         {
             int i;
@@ -265,7 +257,6 @@ namespace ReminderBase
             return false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshAccountStatus(object sender, EventArgs e)
         {
             for (int i = 0; i < EnableCheckBoxes.Count; i++)
@@ -300,7 +291,6 @@ namespace ReminderBase
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected void dgv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (!gdvLoaded) return;
@@ -316,7 +306,6 @@ namespace ReminderBase
             gdvInChecking = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnFormLoad(object sender, EventArgs e)
         {
             CaseInit();
