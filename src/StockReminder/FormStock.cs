@@ -400,7 +400,7 @@ namespace StockReminder
             }
         }
 
-        private void dataGridViewBackTestReport_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        private void rowMergeViewStock_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             // New rows start with alerts switched on.
             this.rowMergeViewStock.Rows[e.RowIndex].Cells["NotifyStock"].Value = true;
@@ -520,12 +520,12 @@ namespace StockReminder
             this.rowMergeViewStock.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.rowMergeViewStock.Location = new System.Drawing.Point(4, 215);
             this.rowMergeViewStock.MergeColumnHeaderBackColor = System.Drawing.SystemColors.Control;
-            this.rowMergeViewStock.MergeColumnNames = ((System.Collections.Generic.List<string>)(resources.GetObject("NoYQvHoWw.MergeColumnNames")));
+            this.rowMergeViewStock.MergeColumnNames = ((System.Collections.Generic.List<string>)(resources.GetObject("rowMergeViewStock.MergeColumnNames")));
             this.rowMergeViewStock.Name = "rowMergeViewStock";
             this.rowMergeViewStock.RowTemplate.Height = 23;
             this.rowMergeViewStock.Size = new System.Drawing.Size(1324, 275);
             this.rowMergeViewStock.TabIndex = 24;
-            this.rowMergeViewStock.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridViewBackTestReport_RowsAdded);
+            this.rowMergeViewStock.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.rowMergeViewStock_RowsAdded);
             // 
             // FormStk
             //
