@@ -127,7 +127,7 @@ namespace Brarafen
             _wx.DownloadQRCodeAsync();
         }
 
-        private void wx_Wait4ScanCb(bool e, string m)
+        private void wx_Wait4ScanCb(bool bSuccess, string message)
         {
             if (_isClosing) return;
 
@@ -135,9 +135,9 @@ namespace Brarafen
             // ignored and no later step starts.
             if (pictureBox1.Image == null) return;
 
-            if (!e)
+            if (!bSuccess)
             {
-                MessageBox.Show(StringTable.StringLookup.GetString(4514) + m);
+                MessageBox.Show(StringTable.StringLookup.GetString(4514) + message);
                 this.Close();
                 return;
             }

@@ -25,9 +25,9 @@ namespace ReminderBase
 		/// <summary>
 		/// 窗口加载事件
 		/// </summary>
-		/// <param name="e">事件发生对象</param>
-		/// <param name="m">事件发生对象参数集合</param>
-		private void FormAgreement_Load(object e, EventArgs m) { }
+		/// <param name="sender">事件发生对象</param>
+		/// <param name="e">事件发生对象参数集合</param>
+		private void FormAgreement_Load(object sender, EventArgs e) { }
 
 		/// <summary>
 		/// 设置网站地址
@@ -43,9 +43,9 @@ namespace ReminderBase
 		/// <summary>
 		/// 点击 [同意并继续] 按钮
 		/// </summary>
-		/// <param name="e">事件发生对象</param>
-		/// <param name="m">事件发生对象参数集合</param>
-		private void ButtonOK_Click(object e, EventArgs m)
+		/// <param name="sender">事件发生对象</param>
+		/// <param name="e">事件发生对象参数集合</param>
+		private void ButtonOK_Click(object sender, EventArgs e)
 		{
 			// Set before Close, because Close raises FormClosing, which reads this flag.
 			agree = true;
@@ -55,9 +55,9 @@ namespace ReminderBase
 		/// <summary>
 		/// 点击 [不同意，退出软件] 按钮
 		/// </summary>
-		/// <param name="e">事件发生对象</param>
-		/// <param name="m">事件发生对象参数集合</param>
-		private void ButtonNO_Click(object e, EventArgs m)
+		/// <param name="sender">事件发生对象</param>
+		/// <param name="e">事件发生对象参数集合</param>
+		private void ButtonNO_Click(object sender, EventArgs e)
 		{
 			agree = false;
 			Close();
@@ -66,9 +66,9 @@ namespace ReminderBase
 		/// <summary>
 		/// 选中改变事件
 		/// </summary>
-		/// <param name="e">事件发生对象</param>
-		/// <param name="m">事件发生对象参数集合</param>
-		private void CheckBoxYes_CheckedChanged(object e, EventArgs m)
+		/// <param name="sender">事件发生对象</param>
+		/// <param name="e">事件发生对象参数集合</param>
+		private void CheckBoxYes_CheckedChanged(object sender, EventArgs e)
 		{
 			// The button starts disabled and follows the tick.
 			if (checkBoxYes.Checked) buttonOK.Enabled = true;
@@ -78,9 +78,9 @@ namespace ReminderBase
 		/// <summary>
 		/// 窗口正在关闭时事件
 		/// </summary>
-		/// <param name="e">事件发生对象</param>
-		/// <param name="m">事件发生对象参数集合</param>
-		private void AgreementForm_FormClosing(object e, FormClosingEventArgs m)
+		/// <param name="sender">事件发生对象</param>
+		/// <param name="e">事件发生对象参数集合</param>
+		private void AgreementForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// FormClosing runs on every close path, the title-bar close included, so any close
 			// that did not go through the OK button shows the notice.
@@ -93,9 +93,9 @@ namespace ReminderBase
 		/// <summary>
 		/// 点击事件
 		/// </summary>
-		/// <param name="e">事件发生对象</param>
-		/// <param name="m">事件发生对象参数集合</param>
-		private void LabelCopyright_Click(object e, EventArgs m)
+		/// <param name="sender">事件发生对象</param>
+		/// <param name="e">事件发生对象参数集合</param>
+		private void LabelCopyright_Click(object sender, EventArgs e)
 		{
 			_ = System.Diagnostics.Process.Start(转换提示框.Text10058, AppDomain.CurrentDomain.BaseDirectory + 转换提示框.Text10076);
 		}

@@ -73,9 +73,9 @@ namespace ReminderBase
         /// <summary>
         /// 窗口加载
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="args"></param>
-        void OnFormLoad(object e, EventArgs args)
+        void OnFormLoad(object sender, EventArgs e)
         {
             int i = 0;
             string Cell = "";
@@ -125,9 +125,9 @@ namespace ReminderBase
         /// <summary>
         /// 选择单元格
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="m"></param>
-        void OnCellChanged(object e, EventArgs m)
+        void OnCellChanged(object sender, EventArgs e)
         {
             strCellName = cbCells.Text;
             // Items come only from the dictionary's keys, so the lookup matches whatever the list
@@ -188,9 +188,9 @@ namespace ReminderBase
         /// <summary>
         /// 第一步选择
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="m"></param>
-        void OnStep1Changed(object e, EventArgs m)
+        void OnStep1Changed(object sender, EventArgs e)
         {
             // CheckedChanged fires both for the button that gains the check and for the one that
             // loses it, so this tests state rather than the sender.
@@ -227,9 +227,9 @@ namespace ReminderBase
         /// <summary>
         /// 第二步选择
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="m"></param>
-        void OnStep2Changed(object e, EventArgs m)
+        void OnStep2Changed(object sender, EventArgs e)
         {
             if (rbStep2Yes.Checked)
             {
@@ -247,9 +247,9 @@ namespace ReminderBase
         /// <summary>
         /// 第三步选择
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="m"></param>
-        void OnStep3Changed(object e, EventArgs m)
+        void OnStep3Changed(object sender, EventArgs e)
         {
             // Any change other than Yes becoming checked, including Yes being unchecked, shows the
             // second message and closes.
@@ -266,9 +266,9 @@ namespace ReminderBase
         /// <summary>
         /// 打开说明链接
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="args"></param>
-        void OnLinkClicked(object e, System.Windows.Forms.LinkLabelLinkClickedEventArgs args)
+        void OnLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             Process.Start(strUrl);
         }

@@ -37,7 +37,7 @@ namespace ReminderBase
             // False means the other option is selected, since both radio buttons share the form.
             return this.radioButtonNormal.Checked;
         }
-        private void buttonOk_Click(object e, EventArgs m)
+        private void buttonOk_Click(object sender, EventArgs e)
         {
             // No DialogResult is set; the caller reads the answers through the two query methods.
             this.Close();

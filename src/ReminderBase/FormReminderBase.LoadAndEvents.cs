@@ -124,7 +124,7 @@ namespace ReminderBase
         {
         }
 
-        private void HandleResize(object e, EventArgs m)
+        private void HandleResize(object sender, EventArgs e)
         {
             if (base.WindowState != FormWindowState.Minimized)
             {
@@ -145,12 +145,12 @@ namespace ReminderBase
             }
         }
 
-        private void HandleLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        private void HandleLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start(this.tburl);
         }
 
-        private void UpdateTimerState(object e, EventArgs m)
+        private void UpdateTimerState(object sender, EventArgs e)
         {
             this.checkTimer.Enabled = false;
             if (this.chkAutoStart.Checked)
@@ -160,21 +160,21 @@ namespace ReminderBase
             }
         }
 
-        private void HandleFormClosing(object e, FormClosingEventArgs m)
+        private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
             this.CheckRandomTrigger();
             this.messageForm.Close();
             this.messageForm.Dispose();
         }
 
-        private void ShowCellHelp(object e, EventArgs m)
+        private void ShowCellHelp(object sender, EventArgs e)
         {
             FormCellHelp help = new FormCellHelp(this);
             help.Show();
             help.Activate();
         }
 
-        private void PlaySound(object e, EventArgs m)
+        private void PlaySound(object sender, EventArgs e)
         {
             try
             {
@@ -189,7 +189,7 @@ namespace ReminderBase
             }
         }
 
-        private void RefreshControls(object e, EventArgs m)
+        private void RefreshControls(object sender, EventArgs e)
         {
             this.autoStartCheck.Enabled = !this.chkAutoStart.Checked;
             this.chkRule4.Enabled = !this.chkAutoStart.Checked;
@@ -214,7 +214,7 @@ namespace ReminderBase
             this.checkTimer.Enabled = this.chkAutoStart.Checked;
         }
 
-        private void HandleTrayIconClick(object e, EventArgs m)
+        private void HandleTrayIconClick(object sender, EventArgs e)
         {
             if (base.WindowState == FormWindowState.Minimized)
             {
@@ -225,7 +225,7 @@ namespace ReminderBase
             }
         }
 
-        private void BrowseConfigFile(object e, EventArgs m)
+        private void BrowseConfigFile(object sender, EventArgs e)
         {
             this.openConfigDialog.FileName = "";
             this.openConfigDialog.Filter = StringTable.StringLookup.GetString(15224);
@@ -241,7 +241,7 @@ namespace ReminderBase
             MessageBox.Show(StringTable.StringLookup.GetString(15290));
         }
 
-        private void MoveRowUp(object e, EventArgs m)
+        private void MoveRowUp(object sender, EventArgs e)
         {
             if (this.DataGrid.Rows.Count < 3)
             {
@@ -263,7 +263,7 @@ namespace ReminderBase
             this.DataGrid.CurrentCell = row.Cells[0];
         }
 
-        private void MoveRowDown(object e, EventArgs m)
+        private void MoveRowDown(object sender, EventArgs e)
         {
             if (this.DataGrid.Rows.Count < 3)
             {

@@ -4,7 +4,7 @@ namespace ReminderBase
 {
     public partial class FormReminderBase : Form
     {
-        private string GetReminderMessage(DataGridViewRow e)
+        private string GetReminderMessage(DataGridViewRow row)
         {
             string priceColumn = StringTable.StringLookup.GetString(712);
             string upperColumn = StringTable.StringLookup.GetString(2866);
@@ -17,13 +17,13 @@ namespace ReminderBase
             // Stays empty when the zone does not change, so an empty return means no alert for
             // this check.
             string text = "";
-            if (e.Cells[priceColumn].Tag == null)
+            if (row.Cells[priceColumn].Tag == null)
             {
-                SetThresholdStyle(e, AlertLevel.Normal);
+                SetThresholdStyle(row, AlertLevel.Normal);
             }
             // Relies on SetThresholdStyle having stored the level in this Tag, since unboxing a
             // null Tag would throw.
-            AlertLevel level = (AlertLevel)e.Cells[priceColumn].Tag;
+            AlertLevel level = (AlertLevel)row.Cells[priceColumn].Tag;
             // The control holds a percentage. For example, 5 gives 0.05, so upper 10 yields
             // upperHigh 10.5 and upperLow 9.5.
             decimal ratio = this.numericUpDownRangeRatio.Value * 0.01M;
@@ -33,7 +33,7 @@ namespace ReminderBase
             decimal upperLow;
             try
             {
-                upper = decimal.Parse(e.Cells[upperColumn].Value.ToString());
+                upper = decimal.Parse(row.Cells[upperColumn].Value.ToString());
                 upperHigh = (decimal.One + ratio) * upper;
                 upperLow = (decimal.One - ratio) * upper;
             }
@@ -49,7 +49,7 @@ namespace ReminderBase
             decimal lowerLow;
             try
             {
-                lower = decimal.Parse(e.Cells[lowerColumn].Value.ToString());
+                lower = decimal.Parse(row.Cells[lowerColumn].Value.ToString());
                 lowerHigh = (decimal.One + ratio) * lower;
                 lowerLow = (decimal.One - ratio) * lower;
             }
@@ -63,13 +63,13 @@ namespace ReminderBase
             bool lowFell = false;
             // High and low are parsed outside any try, so both cells must hold decimals in the
             // current culture's format, or the exception reaches the caller.
-            decimal high = decimal.Parse(e.Cells[highColumn].Value.ToString());
-            decimal low = decimal.Parse(e.Cells[lowColumn].Value.ToString());
+            decimal high = decimal.Parse(row.Cells[highColumn].Value.ToString());
+            decimal low = decimal.Parse(row.Cells[lowColumn].Value.ToString());
             // When no previous high is stored, as on the first check, the catch treats the high as
             // not risen.
             try
             {
-                decimal lastHigh = decimal.Parse(e.Cells[lastHighColumn].Value.ToString());
+                decimal lastHigh = decimal.Parse(row.Cells[lastHighColumn].Value.ToString());
                 if (high > lastHigh)
                 {
                     highRose = true;
@@ -81,7 +81,7 @@ namespace ReminderBase
             }
             try
             {
-                decimal lastLow = decimal.Parse(e.Cells[lastLowColumn].Value.ToString());
+                decimal lastLow = decimal.Parse(row.Cells[lastLowColumn].Value.ToString());
                 if (low < lastLow)
                 {
                     lowFell = true;
@@ -92,7 +92,7 @@ namespace ReminderBase
                 lowFell = false;
             }
 
-            decimal price = decimal.Parse(e.Cells[priceColumn].Value.ToString());
+            decimal price = decimal.Parse(row.Cells[priceColumn].Value.ToString());
 
             switch (level)
             {
@@ -109,32 +109,32 @@ namespace ReminderBase
                         {
                             text += StringTable.StringLookup.GetString(14310);
                         }
-                        SetThresholdStyle(e, AlertLevel.BelowLowerRange);
+                        SetThresholdStyle(row, AlertLevel.BelowLowerRange);
                     }
                     else if (price < lower)
                     {
                         text = StringTable.StringLookup.GetString(14318);
-                        SetThresholdStyle(e, AlertLevel.NearLower);
+                        SetThresholdStyle(row, AlertLevel.NearLower);
                     }
                     else if (price == lower)
                     {
                         text = StringTable.StringLookup.GetString(14336);
-                        SetThresholdStyle(e, AlertLevel.NearLower);
+                        SetThresholdStyle(row, AlertLevel.NearLower);
                     }
                     else if (price < upperLow)
                     {
                         text = StringTable.StringLookup.GetString(14354);
-                        SetThresholdStyle(e, AlertLevel.Normal);
+                        SetThresholdStyle(row, AlertLevel.Normal);
                     }
                     else if (price < upper)
                     {
                         text = StringTable.StringLookup.GetString(14370);
-                        SetThresholdStyle(e, AlertLevel.NearUpper);
+                        SetThresholdStyle(row, AlertLevel.NearUpper);
                     }
                     else if (price == upper)
                     {
                         text = StringTable.StringLookup.GetString(14388);
-                        SetThresholdStyle(e, AlertLevel.NearUpper);
+                        SetThresholdStyle(row, AlertLevel.NearUpper);
                     }
                     break;
                 // From NearUpper the row returns to Normal only below upperLow. Anything from
@@ -148,7 +148,7 @@ namespace ReminderBase
                         {
                             text += StringTable.StringLookup.GetString(14310);
                         }
-                        SetThresholdStyle(e, AlertLevel.AboveUpperRange);
+                        SetThresholdStyle(row, AlertLevel.AboveUpperRange);
                     }
                     else if (price < lowerLow)
                     {
@@ -157,22 +157,22 @@ namespace ReminderBase
                         {
                             text += StringTable.StringLookup.GetString(14310);
                         }
-                        SetThresholdStyle(e, AlertLevel.BelowLowerRange);
+                        SetThresholdStyle(row, AlertLevel.BelowLowerRange);
                     }
                     else if (price < lower)
                     {
                         text = StringTable.StringLookup.GetString(14318);
-                        SetThresholdStyle(e, AlertLevel.NearLower);
+                        SetThresholdStyle(row, AlertLevel.NearLower);
                     }
                     else if (price == lower)
                     {
                         text = StringTable.StringLookup.GetString(14336);
-                        SetThresholdStyle(e, AlertLevel.NearLower);
+                        SetThresholdStyle(row, AlertLevel.NearLower);
                     }
                     else if (price < upperLow)
                     {
                         text = StringTable.StringLookup.GetString(14354);
-                        SetThresholdStyle(e, AlertLevel.Normal);
+                        SetThresholdStyle(row, AlertLevel.Normal);
                     }
                     break;
                 case AlertLevel.Normal:
@@ -183,17 +183,17 @@ namespace ReminderBase
                         {
                             text += StringTable.StringLookup.GetString(14310);
                         }
-                        SetThresholdStyle(e, AlertLevel.AboveUpperRange);
+                        SetThresholdStyle(row, AlertLevel.AboveUpperRange);
                     }
                     else if (price > upper)
                     {
                         text = StringTable.StringLookup.GetString(14424);
-                        SetThresholdStyle(e, AlertLevel.NearUpper);
+                        SetThresholdStyle(row, AlertLevel.NearUpper);
                     }
                     else if (price == upper)
                     {
                         text = StringTable.StringLookup.GetString(14388);
-                        SetThresholdStyle(e, AlertLevel.NearUpper);
+                        SetThresholdStyle(row, AlertLevel.NearUpper);
                     }
                     else if (price < lowerLow)
                     {
@@ -202,24 +202,24 @@ namespace ReminderBase
                         {
                             text += StringTable.StringLookup.GetString(14310);
                         }
-                        SetThresholdStyle(e, AlertLevel.BelowLowerRange);
+                        SetThresholdStyle(row, AlertLevel.BelowLowerRange);
                     }
                     else if (price < lower)
                     {
                         text = StringTable.StringLookup.GetString(14318);
-                        SetThresholdStyle(e, AlertLevel.NearLower);
+                        SetThresholdStyle(row, AlertLevel.NearLower);
                     }
                     else if (price == lower)
                     {
                         text = StringTable.StringLookup.GetString(14336);
-                        SetThresholdStyle(e, AlertLevel.NearLower);
+                        SetThresholdStyle(row, AlertLevel.NearLower);
                     }
 
                     // Only a row that is still Normal after the price check looks at the day's
                     // high and low. This way a spike that touched a band between checks still
                     // alerts, even though the price has come back. The low block runs second, so
                     // when both extremes cross, its text and style replace those of the high.
-                    if ((AlertLevel)e.Cells[priceColumn].Tag == AlertLevel.Normal)
+                    if ((AlertLevel)row.Cells[priceColumn].Tag == AlertLevel.Normal)
                     {
                         if (highRose)
                         {
@@ -230,21 +230,21 @@ namespace ReminderBase
                                 {
                                     text += StringTable.StringLookup.GetString(14310);
                                 }
-                                SetThresholdStyle(e, AlertLevel.AboveUpperRange);
+                                SetThresholdStyle(row, AlertLevel.AboveUpperRange);
                             }
                             else if (high > upper)
                             {
                                 text = StringTable.StringLookup.GetString(14424);
-                                SetThresholdStyle(e, AlertLevel.NearUpper);
+                                SetThresholdStyle(row, AlertLevel.NearUpper);
                             }
                             else if (high == upper)
                             {
                                 text = StringTable.StringLookup.GetString(14388);
-                                SetThresholdStyle(e, AlertLevel.NearUpper);
+                                SetThresholdStyle(row, AlertLevel.NearUpper);
                             }
                             if (text.Length > 0)
                             {
-                                text = text + StringTable.StringLookup.GetString(14442) + e.Cells[highColumn].Value.ToString() + StringTable.StringLookup.GetString(248);
+                                text = text + StringTable.StringLookup.GetString(14442) + row.Cells[highColumn].Value.ToString() + StringTable.StringLookup.GetString(248);
                             }
                         }
                         if (lowFell)
@@ -256,22 +256,22 @@ namespace ReminderBase
                                 {
                                     text += StringTable.StringLookup.GetString(14310);
                                 }
-                                SetThresholdStyle(e, AlertLevel.BelowLowerRange);
+                                SetThresholdStyle(row, AlertLevel.BelowLowerRange);
                             }
                             else if (low < lower)
                             {
                                 text = StringTable.StringLookup.GetString(14318);
-                                SetThresholdStyle(e, AlertLevel.NearLower);
+                                SetThresholdStyle(row, AlertLevel.NearLower);
                             }
                             else if (low == lower)
                             {
                                 text = StringTable.StringLookup.GetString(14336);
-                                SetThresholdStyle(e, AlertLevel.NearLower);
+                                SetThresholdStyle(row, AlertLevel.NearLower);
                             }
                             // Only a low that crossed gets its value; a high's text stays as it is.
                             if (low <= lower || low < lowerLow)
                             {
-                                text = text + StringTable.StringLookup.GetString(14442) + e.Cells[lowColumn].Value.ToString() + StringTable.StringLookup.GetString(248);
+                                text = text + StringTable.StringLookup.GetString(14442) + row.Cells[lowColumn].Value.ToString() + StringTable.StringLookup.GetString(248);
                             }
                         }
                     }
@@ -286,22 +286,22 @@ namespace ReminderBase
                         {
                             text += StringTable.StringLookup.GetString(14310);
                         }
-                        SetThresholdStyle(e, AlertLevel.AboveUpperRange);
+                        SetThresholdStyle(row, AlertLevel.AboveUpperRange);
                     }
                     else if (price > upper)
                     {
                         text = StringTable.StringLookup.GetString(14424);
-                        SetThresholdStyle(e, AlertLevel.NearUpper);
+                        SetThresholdStyle(row, AlertLevel.NearUpper);
                     }
                     else if (price == upper)
                     {
                         text = StringTable.StringLookup.GetString(14388);
-                        SetThresholdStyle(e, AlertLevel.NearUpper);
+                        SetThresholdStyle(row, AlertLevel.NearUpper);
                     }
                     else if (price > lowerHigh)
                     {
                         text = StringTable.StringLookup.GetString(14354);
-                        SetThresholdStyle(e, AlertLevel.Normal);
+                        SetThresholdStyle(row, AlertLevel.Normal);
                     }
                     else if (price < lowerLow)
                     {
@@ -310,7 +310,7 @@ namespace ReminderBase
                         {
                             text += StringTable.StringLookup.GetString(14310);
                         }
-                        SetThresholdStyle(e, AlertLevel.BelowLowerRange);
+                        SetThresholdStyle(row, AlertLevel.BelowLowerRange);
                     }
                     break;
                 // Reached for BelowLowerRange and any other level. The row leaves only once the
@@ -323,40 +323,40 @@ namespace ReminderBase
                         {
                             text += StringTable.StringLookup.GetString(14310);
                         }
-                        SetThresholdStyle(e, AlertLevel.AboveUpperRange);
+                        SetThresholdStyle(row, AlertLevel.AboveUpperRange);
                     }
                     else if (price > upper)
                     {
                         text = StringTable.StringLookup.GetString(14424);
-                        SetThresholdStyle(e, AlertLevel.NearUpper);
+                        SetThresholdStyle(row, AlertLevel.NearUpper);
                     }
                     else if (price == upper)
                     {
                         text = StringTable.StringLookup.GetString(14388);
-                        SetThresholdStyle(e, AlertLevel.NearUpper);
+                        SetThresholdStyle(row, AlertLevel.NearUpper);
                     }
                     else if (price > lowerHigh)
                     {
                         text = StringTable.StringLookup.GetString(14354);
-                        SetThresholdStyle(e, AlertLevel.Normal);
+                        SetThresholdStyle(row, AlertLevel.Normal);
                     }
                     else if (price > lower)
                     {
                         text = StringTable.StringLookup.GetString(14452);
-                        SetThresholdStyle(e, AlertLevel.NearLower);
+                        SetThresholdStyle(row, AlertLevel.NearLower);
                     }
                     else if (price == lower)
                     {
                         text = StringTable.StringLookup.GetString(14336);
-                        SetThresholdStyle(e, AlertLevel.NearLower);
+                        SetThresholdStyle(row, AlertLevel.NearLower);
                     }
                     break;
             }
 
             // Stored on every call, alert or not, so the next call compares against this check's
             // extremes rather than those of the last alerting one.
-            e.Cells[lastHighColumn].Value = e.Cells[highColumn].Value.ToString();
-            e.Cells[lastLowColumn].Value = e.Cells[lowColumn].Value.ToString();
+            row.Cells[lastHighColumn].Value = row.Cells[highColumn].Value.ToString();
+            row.Cells[lastLowColumn].Value = row.Cells[lowColumn].Value.ToString();
             return text;
         }
     }

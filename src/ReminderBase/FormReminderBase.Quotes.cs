@@ -15,7 +15,7 @@ namespace ReminderBase
         /// A null sender marks a call made from code rather than a click. Only a real click locks
         /// and unlocks the two controls.
         /// </summary>
-        private void HandleRefreshClick(object e, EventArgs m)
+        private void HandleRefreshClick(object sender, EventArgs e)
         {
             if (!ValidateAccounts())
             {
@@ -24,7 +24,7 @@ namespace ReminderBase
 
             // BuildReminderText calls Application.DoEvents, so clicks can be handled mid-refresh.
             // Locking these controls keeps them from acting until the refresh finishes.
-            if (e != null)
+            if (sender != null)
             {
                 this.btnBrowseConfig.Enabled = false;
                 this.chkAutoStart.Enabled = false;
@@ -32,26 +32,26 @@ namespace ReminderBase
 
             this.BuildReminderText();
 
-            if (e != null)
+            if (sender != null)
             {
                 this.btnBrowseConfig.Enabled = true;
                 this.chkAutoStart.Enabled = true;
             }
         }
-        private void ApplyRowValues(DataGridViewRow e, Dictionary<string, string> values)
+        private void ApplyRowValues(DataGridViewRow row, Dictionary<string, string> values)
         {
             // Only keys that match a grid column name are copied. Other quote fields are dropped.
             foreach (var r in values)
             {
-                if (e.DataGridView.Columns[r.Key] != null)
+                if (row.DataGridView.Columns[r.Key] != null)
                 {
-                    e.Cells[r.Key].Value = r.Value;
+                    row.Cells[r.Key].Value = r.Value;
                 }
             }
             {
                 // Change text may end in "%". For example, "-1.25%" becomes -1.25 and the row
                 // turns green.
-                var changeText = e.Cells["zhangdiefu"].Value.ToString();
+                var changeText = row.Cells["zhangdiefu"].Value.ToString();
                 if (changeText.Contains("%"))
                 {
                     changeText = changeText.Substring(0, changeText.Length - 1);
@@ -73,9 +73,9 @@ namespace ReminderBase
                 }
                 // The colour covers every cell from the first column through the zhangdiefu
                 // column, inclusive.
-                for (int i = 0; i <= e.Cells["zhangdiefu"].ColumnIndex; i++)
+                for (int i = 0; i <= row.Cells["zhangdiefu"].ColumnIndex; i++)
                 {
-                    e.Cells[i].Style.ForeColor = c;
+                    row.Cells[i].Style.ForeColor = c;
                 }
             }
         }
@@ -225,38 +225,38 @@ namespace ReminderBase
                 row.Cells[StringTable.StringLookup.GetString(2964)].Style.ForeColor = Color.Green;
             }
         }
-        private void SetRowStatus(DataGridViewRow e, StatusKind m)
+        private void SetRowStatus(DataGridViewRow row, StatusKind status)
         {
-            e.Cells[StringTable.StringLookup.GetString(684)].Tag = m;
-            if (m == StatusKind.INIT)
+            row.Cells[StringTable.StringLookup.GetString(684)].Tag = status;
+            if (status == StatusKind.INIT)
             {
-                e.Cells[StringTable.StringLookup.GetString(684)].Style.ForeColor = Color.Black;
+                row.Cells[StringTable.StringLookup.GetString(684)].Style.ForeColor = Color.Black;
             }
             else
             {
-                e.Cells[StringTable.StringLookup.GetString(684)].Style.ForeColor = Color.Red;
+                row.Cells[StringTable.StringLookup.GetString(684)].Style.ForeColor = Color.Red;
             }
         }
-        private void SetThresholdStyle(DataGridViewRow e, AlertLevel m)
+        private void SetThresholdStyle(DataGridViewRow row, AlertLevel level)
         {
             // The level is stored on the price cell, but the colours go on the high and low
             // cells.
-            e.Cells[StringTable.StringLookup.GetString(712)].Tag = m;
+            row.Cells[StringTable.StringLookup.GetString(712)].Tag = level;
             // Reaching a threshold exactly counts the same as crossing it.
-            if (m == AlertLevel.AboveUpperRange || m == AlertLevel.NearUpper)
+            if (level == AlertLevel.AboveUpperRange || level == AlertLevel.NearUpper)
             {
-                e.Cells["high"].Style.ForeColor = Color.Red;
-                e.Cells["low"].Style.ForeColor = Color.Black;
+                row.Cells["high"].Style.ForeColor = Color.Red;
+                row.Cells["low"].Style.ForeColor = Color.Black;
                 return;
             }
-            else if (m == AlertLevel.NearLower || m == AlertLevel.BelowLowerRange)
+            else if (level == AlertLevel.NearLower || level == AlertLevel.BelowLowerRange)
             {
-                e.Cells["high"].Style.ForeColor = Color.Black;
-                e.Cells["low"].Style.ForeColor = Color.Green;
+                row.Cells["high"].Style.ForeColor = Color.Black;
+                row.Cells["low"].Style.ForeColor = Color.Green;
                 return;
             }
-            e.Cells["high"].Style.ForeColor = Color.Black;
-            e.Cells["low"].Style.ForeColor = Color.Black;
+            row.Cells["high"].Style.ForeColor = Color.Black;
+            row.Cells["low"].Style.ForeColor = Color.Black;
         }
         protected void SetCellTag(DataGridViewCell cell, PriceStatus st)
         {

@@ -7,9 +7,9 @@ namespace ReminderBase
 {
     public partial class FormReminderBase : Form
     {
-        private bool IsRowFlagged(DataGridViewRow e)
+        private bool IsRowFlagged(DataGridViewRow row)
         {
-            if (DateTime.Parse(e.Cells[StringTable.StringLookup.GetString(666)].Value.ToString()) > DateTime.Today)
+            if (DateTime.Parse(row.Cells[StringTable.StringLookup.GetString(666)].Value.ToString()) > DateTime.Today)
             {
                 MessageBox.Show(StringTable.StringLookup.GetString(14470));
                 return true;
@@ -21,31 +21,31 @@ namespace ReminderBase
         /// A row can raise up to three separate reminders here, and each one goes through
         /// SendReminder and raises the attempt count.
         /// </summary>
-        private void ProcessRow(DataGridViewRow e)
+        private void ProcessRow(DataGridViewRow row)
         {
-            if (IsRowFlagged(e))
+            if (IsRowFlagged(row))
             {
                 return;
             }
 
-            if (!ValidCurPrice(e))
+            if (!ValidCurPrice(row))
             {
                 return;
             }
 
-            CheckPriceReminder(e);
-            SendRowNotice(e);
-            NotifyRow(e);
+            CheckPriceReminder(row);
+            SendRowNotice(row);
+            NotifyRow(row);
         }
 
-        private bool HasValidPrices(DataGridViewRow e)
+        private bool HasValidPrices(DataGridViewRow row)
         {
             // A missing or unparsable cell counts as invalid, the same as a zero or negative
             // value.
             try
             {
-                var price = decimal.Parse(e.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString());
-                var Min = decimal.Parse(e.Cells[StringTable.StringLookup.GetString(2964)].Value.ToString());
+                var price = decimal.Parse(row.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString());
+                var Min = decimal.Parse(row.Cells[StringTable.StringLookup.GetString(2964)].Value.ToString());
 
                 if (price <= decimal.Zero || Min <= decimal.Zero)
                 {
@@ -60,38 +60,38 @@ namespace ReminderBase
             }
         }
 
-        private string BuildReminderMessage(DataGridViewRow e)
+        private string BuildReminderMessage(DataGridViewRow row)
         {
-            string msg = GetBuy1ThresholdText(e);
+            string msg = GetBuy1ThresholdText(row);
             // Empty threshold text gives an empty result, and NotifyRow then sends nothing.
             if (msg.Length > 0)
             {
                 msg = string.Concat(new string[]
                 {
-                    e.Cells[StringTable.StringLookup.GetString(220)].Value.ToString(),
-                    e.Cells[StringTable.StringLookup.GetString(538)].Value.ToString(),
+                    row.Cells[StringTable.StringLookup.GetString(220)].Value.ToString(),
+                    row.Cells[StringTable.StringLookup.GetString(538)].Value.ToString(),
                     StringTable.StringLookup.GetString(14542),
-                    e.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString(),
+                    row.Cells[StringTable.StringLookup.GetString(1014)].Value.ToString(),
                     msg,
                     StringTable.StringLookup.GetString(14158),
-                    e.Cells[StringTable.StringLookup.GetString(14164)].Value.ToString()
+                    row.Cells[StringTable.StringLookup.GetString(14164)].Value.ToString()
                 });
                 // The extra cell is added only when it holds a value.
-                if (e.Cells[StringTable.StringLookup.GetString(2948)].Value != null)
+                if (row.Cells[StringTable.StringLookup.GetString(2948)].Value != null)
                 {
-                    msg = string.Concat(msg, StringTable.StringLookup.GetString(14158), e.Cells[StringTable.StringLookup.GetString(2948)].Value.ToString());
+                    msg = string.Concat(msg, StringTable.StringLookup.GetString(14158), row.Cells[StringTable.StringLookup.GetString(2948)].Value.ToString());
                 }
             }
             return msg;
         }
 
-        private void NotifyRow(DataGridViewRow e)
+        private void NotifyRow(DataGridViewRow row)
         {
-            if (!HasValidPrices(e))
+            if (!HasValidPrices(row))
             {
                 return;
             }
-            string msg = BuildReminderMessage(e);
+            string msg = BuildReminderMessage(row);
             if (msg.Length <= 0)
             {
                 return;
@@ -99,13 +99,13 @@ namespace ReminderBase
             SendReminder(msg);
         }
 
-        private void SendRowNotice(DataGridViewRow e)
+        private void SendRowNotice(DataGridViewRow row)
         {
-            if (!ValidBuyPrice(e))
+            if (!ValidBuyPrice(row))
             {
                 return;
             }
-            string msg = ComposeReminderText(e);
+            string msg = ComposeReminderText(row);
             if (msg.Length <= 0)
             {
                 return;
@@ -176,7 +176,7 @@ namespace ReminderBase
             StartReminderThread(msg);
         }
 
-        private void SendWeChatMessage(string e)
+        private void SendWeChatMessage(string msg)
         {
             if (!chkEnableSound.Checked)
             {
@@ -186,7 +186,7 @@ namespace ReminderBase
             {
                 return;
             }
-            wxApi.SendMsg2Self(e);
+            wxApi.SendMsg2Self(msg);
         }
 
         private bool ValidateAccounts()
@@ -239,7 +239,7 @@ namespace ReminderBase
             return true;
         }
 
-        private void StartReminderThread(string e)
+        private void StartReminderThread(string msg)
         {
             Thread thread = null;
             for (int i = 0; i < EnableCheckBoxes.Count; i++)
@@ -254,10 +254,10 @@ namespace ReminderBase
                     continue;
                 }
 
-                // Once replaced, e stays defaultMessage for all remaining accounts in this loop.
+                // Once replaced, msg stays defaultMessage for all remaining accounts in this loop.
                 if (ll.Text != StringTable.StringLookup.GetString(13798) && attemptCount > ReminderCount4Unreg)
                 {
-                    e = defaultMessage;
+                    msg = defaultMessage;
                 }
 
                 // Cleared before each account's thread so that the check after the wait reflects
@@ -274,7 +274,7 @@ namespace ReminderBase
                     StringTable.StringLookup.GetString(14706),
                     tb.Text,
                     StringTable.StringLookup.GetString(14706),
-                    e
+                    msg
                 });
 
                 thread = new Thread(new ParameterizedThreadStart(SendReminderMail));
@@ -297,7 +297,7 @@ namespace ReminderBase
                 {
                     continue;
                 }
-                MessageBox.Show(e, string.Concat(StringTable.StringLookup.GetString(14712), ct.Text.Trim(), StringTable.StringLookup.GetString(14726)));
+                MessageBox.Show(msg, string.Concat(StringTable.StringLookup.GetString(14712), ct.Text.Trim(), StringTable.StringLookup.GetString(14726)));
                 ShowCellHelp(null, null);
             }
         }

@@ -15,9 +15,9 @@ namespace ReminderBase
     public partial class FormReminderBase : Form
     {
         //发邮件
-        private void SendReminderMail(object e)
+        private void SendReminderMail(object fields)
         {
-            string[] gd = ((string)e).Split('^');
+            string[] gd = ((string)fields).Split('^');
             string carrier = gd[0];
             string cell = gd[1];
             string pass = gd[2];
@@ -76,17 +76,17 @@ namespace ReminderBase
 
         }
         //取出目标中的数据返回整行
-        private string BuildRowText(DataGridViewRow e)
+        private string BuildRowText(DataGridViewRow row)
         {
             string content = "";
             foreach (int t in columnIndexes)
             {
-                if (e.Cells[t].Value == null)
+                if (row.Cells[t].Value == null)
                 {
                     content = content + "⊙";
                     continue;
                 }
-                content = content + e.Cells[t].Value.ToString().Replace("⊙", StringTable.StringLookup.GetString(14874)) + "⊙";
+                content = content + row.Cells[t].Value.ToString().Replace("⊙", StringTable.StringLookup.GetString(14874)) + "⊙";
             }
             return content;
         }
@@ -161,7 +161,7 @@ namespace ReminderBase
             file.Close();
         }
         //对源文件中输入的数据继续处理再放上
-        private void FillRowValues(DataGridViewRow e, string[] data)
+        private void FillRowValues(DataGridViewRow row, string[] data)
         {
             int index = -1;
             foreach (int t in columnIndexes)
@@ -169,22 +169,22 @@ namespace ReminderBase
                 index++;
                 if (index >= data.Length)
                     return;
-                if (e.Cells[t] is DataGridViewComboBoxCell && !((DataGridViewComboBoxCell)e.Cells[t]).Items.Contains(data[index]))
+                if (row.Cells[t] is DataGridViewComboBoxCell && !((DataGridViewComboBoxCell)row.Cells[t]).Items.Contains(data[index]))
                     continue;
-                if (e.Cells[t] is DataGridViewCheckBoxCell)
+                if (row.Cells[t] is DataGridViewCheckBoxCell)
                 {
                     // An unset box is saved as an empty field and comes back unset.
                     if (data[index].Length == 0)
                     {
-                        e.Cells[t].Value = null;
+                        row.Cells[t].Value = null;
                     }
                     else
                     {
-                        e.Cells[t].Value = Convert.ToBoolean(data[index]);
+                        row.Cells[t].Value = Convert.ToBoolean(data[index]);
                     }
                     continue;
                 }
-                e.Cells[t].Value = data[index].Replace(StringTable.StringLookup.GetString(14874), "⊙");
+                row.Cells[t].Value = data[index].Replace(StringTable.StringLookup.GetString(14874), "⊙");
             }
         }
         //读取更多来自配置文件的读取的数据

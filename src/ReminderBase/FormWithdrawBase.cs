@@ -58,7 +58,7 @@ namespace ReminderBase
             this.numericUpDownWithdrawRatio.Value =
                 Decimal.Parse(strAry[3]);
         }
-        private void CheckPriceReminder_r(DataGridViewRow e)
+        private void CheckPriceReminder_r(DataGridViewRow row)
         {
             if (checkEnableWithdraw.Checked == false)
             {
@@ -69,33 +69,33 @@ namespace ReminderBase
                 Decimal _rangeratio =
                     numericUpDownWithdrawRatio.Value * 0.01M;
                 Decimal _nNewPrice =
-                    Decimal.Parse(e.Cells["NewPrice"].Value.ToString());
+                    Decimal.Parse(row.Cells["NewPrice"].Value.ToString());
                 Decimal _nRangeMinPrice =
                     _nNewPrice * (1 - _rangeratio);
                 // Alerts when BasePrice2 <= new * (1 - ratio%). With new 20 and 10% the limit is
                 // 18. The NewPrice tag then blocks repeats for this cell.
-                if (Decimal.Parse(e.Cells["BasePrice2"].Value.ToString())
+                if (Decimal.Parse(row.Cells["BasePrice2"].Value.ToString())
                     > _nRangeMinPrice)
                 {
                     return;
                 }
-                if (e.Cells["NewPrice"].Tag != null)
+                if (row.Cells["NewPrice"].Tag != null)
                 {
                     return;
                 }
                 string _text = "跌幅提醒";
-                e.Cells["NewPrice"].Tag = "eByChild";
-                e.Cells["NewPrice"].Style.ForeColor =
+                row.Cells["NewPrice"].Tag = "eByChild";
+                row.Cells["NewPrice"].Style.ForeColor =
                     System.Drawing.Color.Green;
 
-                this.SendPriceReminder(e, _text);
+                this.SendPriceReminder(row, _text);
 
             }
             catch
             {
             }
         }
-        private bool CheckPriceReminder_w(DataGridViewRow e)
+        private bool CheckPriceReminder_w(DataGridViewRow row)
         {
             if (checkEnableRange.Checked == false)
             {
@@ -106,11 +106,11 @@ namespace ReminderBase
                 Decimal _wdratio =
                     numericUpDownRange.Value * 0.01M;
                 Decimal _nNewPrice =
-                    Decimal.Parse(e.Cells["NewPrice"].Value.ToString());
+                    Decimal.Parse(row.Cells["NewPrice"].Value.ToString());
                 // Returns true, which suppresses the pullback message, when the high is less than
                 // the set percent above the new price. High 21 against new 20 is 5%, under 10%. A
                 // parse error or a new price of 0 gives false.
-                if ((Decimal.Parse(e.Cells["HighPrice"].Value.ToString()) - _nNewPrice) / _nNewPrice
+                if ((Decimal.Parse(row.Cells["HighPrice"].Value.ToString()) - _nNewPrice) / _nNewPrice
                     < _wdratio)
                 {
                     return true;
@@ -121,13 +121,13 @@ namespace ReminderBase
             }
             return false;
         }
-        private void CheckPriceColor_wd(DataGridViewRow e, WithdrawMode mode)
+        private void CheckPriceColor_wd(DataGridViewRow row, WithdrawMode mode)
         {
-            e.Cells["BasePrice2"].Tag = mode;
+            row.Cells["BasePrice2"].Tag = mode;
 
             bool _highlight;
             // With ratio 0 only Below is green; otherwise Near and Below are both green.
-            if (Decimal.Parse(e.Cells["WithdrawRatio"].Value.ToString()) == 0)
+            if (Decimal.Parse(row.Cells["WithdrawRatio"].Value.ToString()) == 0)
             {
                 _highlight = mode == WithdrawMode.Below;
             }
@@ -136,10 +136,10 @@ namespace ReminderBase
                 _highlight = mode != WithdrawMode.Above;
             }
 
-            e.Cells["DayWithdrawRatio"].Style.ForeColor =
+            row.Cells["DayWithdrawRatio"].Style.ForeColor =
                 _highlight ? System.Drawing.Color.Green : System.Drawing.Color.Black;
         }
-        private string GetWithdrawMessage(DataGridViewRow e)
+        private string GetWithdrawMessage(DataGridViewRow row)
         {
             string msg = "";
             Decimal _wdPrice = 0;
@@ -147,9 +147,9 @@ namespace ReminderBase
             try
             {
                 _wdPrice =
-                    Decimal.Parse(e.Cells["DayWithdrawRatio"].Value.ToString());
+                    Decimal.Parse(row.Cells["DayWithdrawRatio"].Value.ToString());
                 _basePrice =
-                    Decimal.Parse(e.Cells["BasePrice2"].Value.ToString());
+                    Decimal.Parse(row.Cells["BasePrice2"].Value.ToString());
             }
             catch
             {
@@ -160,21 +160,21 @@ namespace ReminderBase
 
             // The first check seeds the state: Near when the ratio is 0 (the pullback price equals
             // the high), otherwise Above.
-            if (e.Cells["BasePrice2"].Tag == null)
+            if (row.Cells["BasePrice2"].Tag == null)
             {
-                if (Decimal.Parse(e.Cells["WithdrawRatio"].Value.ToString()) == 0)
+                if (Decimal.Parse(row.Cells["WithdrawRatio"].Value.ToString()) == 0)
                 {
-                    this.CheckPriceColor_wd(e, WithdrawMode.Near);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Near);
                 }
                 else
                 {
-                    this.CheckPriceColor_wd(e, WithdrawMode.Above);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Above);
                 }
             }
 
             // The row's band state is kept in the BasePrice2 tag, so a message comes only when the
             // state changes. A repeat call in the same state returns "".
-            WithdrawMode mode = (WithdrawMode)e.Cells["BasePrice2"].Tag;
+            WithdrawMode mode = (WithdrawMode)row.Cells["BasePrice2"].Tag;
             Decimal _rangeratio =
                 numericUpDownRangeRatio.Value * 0.01M;
             // Band around the pullback price. With price 18 and a 2% range the band runs from
@@ -193,24 +193,24 @@ namespace ReminderBase
                     {
                         msg += "(范围)";
                     }
-                    this.CheckPriceColor_wd(e, WithdrawMode.Below);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Below);
                 }
                 else if (_basePrice == _wdPrice)
                 {
                     msg = "到达回撤价";
-                    this.CheckPriceColor_wd(e, WithdrawMode.Near);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Near);
                 }
                 else if (_basePrice < _wdPrice)
                 {
                     msg = "接近回撤价";
-                    this.CheckPriceColor_wd(e, WithdrawMode.Near);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Near);
                 }
             }
             else if (mode == WithdrawMode.Near)
             {
                 if (_basePrice > _upperPrice)
                 {
-                    this.CheckPriceColor_wd(e, WithdrawMode.Above);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Above);
                     msg = "回升至回撤价之上";
                 }
                 else if (_basePrice < _lowerPrice)
@@ -220,39 +220,39 @@ namespace ReminderBase
                     {
                         msg += "(范围)";
                     }
-                    this.CheckPriceColor_wd(e, WithdrawMode.Below);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Below);
                 }
             }
             else
             {
                 if (_basePrice > _upperPrice)
                 {
-                    this.CheckPriceColor_wd(e, WithdrawMode.Above);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Above);
                     msg = "回升至回撤价之上";
                 }
                 else if (_basePrice == _wdPrice)
                 {
                     msg = "到达回撤价";
-                    this.CheckPriceColor_wd(e, WithdrawMode.Near);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Near);
                 }
                 else if (_basePrice > _wdPrice)
                 {
                     msg = "回升至回撤价之上";
-                    this.CheckPriceColor_wd(e, WithdrawMode.Near);
+                    this.CheckPriceColor_wd(row, WithdrawMode.Near);
                 }
             }
             return msg;
         }
-        private void CheckWithdrawReminder(DataGridViewRow e)
+        private void CheckWithdrawReminder(DataGridViewRow row)
         {
-            if (this.CheckPriceReminder_w(e))
+            if (this.CheckPriceReminder_w(row))
             {
                 return;
             }
-            string msg = this.GetWithdrawMessage(e);
+            string msg = this.GetWithdrawMessage(row);
             if (msg.Length > 0)
             {
-                this.SendPriceReminder(e, msg);
+                this.SendPriceReminder(row, msg);
             }
         }
         protected override void CheckPriceReminder(DataGridViewRow row)
