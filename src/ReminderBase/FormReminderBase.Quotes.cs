@@ -121,9 +121,9 @@ namespace ReminderBase
             }
             Application.DoEvents();
 
-            LogMessage(reminderText);
+            ShowRowsWithoutQuotes(reminderText);
         }
-        private void LogMessage(string message)
+        private void ShowRowsWithoutQuotes(string message)
         {
             // The pop-up appears only when some row lacked data and chkRule4 is ticked.
             if (message.Length > 0)
@@ -136,15 +136,15 @@ namespace ReminderBase
         }
         protected bool ValidCurPrice(DataGridViewRow row)
         {
-            decimal balance = 0.0M;
-            // If parsing fails, balance stays 0, so a blank or non-numeric price counts as
+            decimal curPrice = 0.0M;
+            // If parsing fails, curPrice stays 0, so a blank or non-numeric price counts as
             // invalid.
             try
             {
-                balance = decimal.Parse(row.Cells[StringTable.StringLookup.GetString(712)].Value.ToString());
+                curPrice = decimal.Parse(row.Cells[StringTable.StringLookup.GetString(712)].Value.ToString());
             }
             catch { }
-            if (balance == 0.0M)
+            if (curPrice == 0.0M)
             {
                 return false;
             }
@@ -169,15 +169,15 @@ namespace ReminderBase
         private bool ValidBuyPrice(DataGridViewRow row)
         {
             // The buy price is checked only when the current price is a nonzero number.
-            decimal balance = 0.0M;
+            decimal curPrice = 0.0M;
             try
             {
-                balance = decimal.Parse(row.Cells[StringTable.StringLookup.GetString(712)].Value.ToString());
+                curPrice = decimal.Parse(row.Cells[StringTable.StringLookup.GetString(712)].Value.ToString());
             }
             catch
             {
             }
-            if (balance == 0.0M)
+            if (curPrice == 0.0M)
             {
                 return false;
             }

@@ -262,11 +262,11 @@ namespace ReminderBase
 
                 // Cleared before each account's thread so that the check after the wait reflects
                 // only this account's send.
-                isInitialized = false;
+                mailSent = false;
 
                 // The fields go in the fixed order carrier, cell, password, message, joined by the
                 // same separator, with the message last.
-                string handleLogin = string.Concat(new string[]
+                string mailFields = string.Concat(new string[]
                 {
                     cc.Text,
                     StringTable.StringLookup.GetString(14706),
@@ -279,7 +279,7 @@ namespace ReminderBase
 
                 thread = new Thread(new ParameterizedThreadStart(SendReminderMail));
                 thread.IsBackground = true;
-                thread.Start(handleLogin);
+                thread.Start(mailFields);
                 // Blocks until this account's send ends while still pumping UI events, so accounts
                 // are sent one after another, never at once.
                 while (thread.IsAlive)
@@ -287,9 +287,9 @@ namespace ReminderBase
                     Application.DoEvents();
                 }
 
-                // Help is shown only when the send left isInitialized false and the auto-start box
+                // Help is shown only when the send left mailSent false and the auto-start box
                 // is checked.
-                if (isInitialized)
+                if (mailSent)
                 {
                     continue;
                 }

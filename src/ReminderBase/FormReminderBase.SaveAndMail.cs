@@ -60,7 +60,7 @@ namespace ReminderBase
             try
             {
                 smtp.Send(msg);
-                isInitialized = true;
+                mailSent = true;
             }
             catch { }
             finally

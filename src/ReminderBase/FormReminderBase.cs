@@ -16,7 +16,7 @@ namespace ReminderBase
     {
         string defaultMessage;
 
-        bool isInitialized;
+        bool mailSent;
         List<CheckBox> EnableCheckBoxes;
         public List<ComboBox> cbCarriers;
         public List<TextBox> tbCells;
